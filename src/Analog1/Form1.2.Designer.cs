@@ -304,7 +304,7 @@ namespace Analog1
 
         private void ComboBox1_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            if (ComboBox1.SelectedIndex == CB1index)
+            if (ComboBox1.SelectedIndex == CB1index | !Module1_Setting.CB1Flag)
             {
                 Module1_Setting.RXFQMax = Module1_Setting.SetRXFQMax[ComboBox1.SelectedIndex];
                 Module1_Setting.RXFQMin = Module1_Setting.SetRXFQMin[ComboBox1.SelectedIndex];
@@ -636,13 +636,13 @@ namespace Analog1
 
         private void PrintToolStripButton_Click(object sender, System.EventArgs e)
         {
-
+            this.PrintToolStripMenuItem_Click(sender, e);
 
         }
 
         private void PrintPreviewToolStripButton_Click(object sender, System.EventArgs e)
         {
-
+            this.PrintPreviewToolStripMenuItem_Click(sender, e);
         }
         #endregion
 

@@ -115,21 +115,21 @@ namespace Analog1
 							return;
 						else if ((Operators.CompareString(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), Strings.Len(RuntimeHelpers.GetObjectValue(DGV[2, e.RowIndex].Value)), 1), "N", false) == 0 & Operators.CompareString(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), 1, 1), "D", false) == 0))
 							
-							if (Operators.ConditionalCompareObjectGreater(Module1_DataPublic.EightToTen(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), 2, 3)), 255, false)) {
-								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 12] = Conversions.ToByte(Operators.ModObject(Module1_DataPublic.EightToTen(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), 2, 3)), 256));
+							if (Operators.ConditionalCompareObjectGreater(Module1_Read_Write.EightToTen1(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), 2, 3)), 255, false)) {
+								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 12] = Conversions.ToByte(Operators.ModObject(Module1_Read_Write.EightToTen1(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), 2, 3)), 256));
 								
-								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 13] = Conversions.ToByte(Operators.AddObject(0x88, Operators.IntDivideObject(Module1_DataPublic.EightToTen(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), 2, 3)), 256)));
+								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 13] = Conversions.ToByte(Operators.AddObject(0x88, Operators.IntDivideObject(Module1_Read_Write.EightToTen1(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), 2, 3)), 256)));
 							} else {
-								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 12] = Conversions.ToByte(Module1_DataPublic.EightToTen(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), 2, 3)));
+								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 12] = Conversions.ToByte(Module1_Read_Write.EightToTen1(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), 2, 3)));
 								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 13] = 136;
 							}
 						else if ((Operators.CompareString(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), Strings.Len(RuntimeHelpers.GetObjectValue(DGV[2, e.RowIndex].Value)), 1), "I", false) == 0 & Operators.CompareString(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), 1, 1), "D", false) == 0))
 							
-							if (Operators.ConditionalCompareObjectGreater(Module1_DataPublic.EightToTen(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), 2, 3)), 255, false)) {
-								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 12] = Conversions.ToByte(Operators.ModObject(Module1_DataPublic.EightToTen(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), 2, 3)), 256));
-								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 13] = Conversions.ToByte(Operators.AddObject(0xA8, Operators.IntDivideObject(Module1_DataPublic.EightToTen(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), 2, 3)), 256)));
+							if (Operators.ConditionalCompareObjectGreater(Module1_Read_Write.EightToTen1(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), 2, 3)), 255, false)) {
+								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 12] = Conversions.ToByte(Operators.ModObject(Module1_Read_Write.EightToTen1(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), 2, 3)), 256));
+								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 13] = Conversions.ToByte(Operators.AddObject(0xA8, Operators.IntDivideObject(Module1_Read_Write.EightToTen1(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), 2, 3)), 256)));
 							} else {
-								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 12] = Conversions.ToByte(Module1_DataPublic.EightToTen(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), 2, 3)));
+								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 12] = Conversions.ToByte(Module1_Read_Write.EightToTen1(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), 2, 3)));
 								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 13] = 168;
 							}
 						else if (Operators.ConditionalCompareObjectEqual(DGV[2, e.RowIndex].Value, "OFF", false)) {
@@ -141,7 +141,7 @@ namespace Analog1
 							
 							
 							
-							TxCTCSS = Module1_DataPublic.DEC_to_HEX(checked((long)Math.Round(Conversion.Val(Strings.Replace(Conversion.Str(Operators.MultiplyObject(DGV[2, e.RowIndex].Value, 10)), " ", "", 1, -1, CompareMethod.Binary)))));
+							TxCTCSS = Module1_Read_Write.NUMtoHEX(checked((int)Math.Round(Conversion.Val(Strings.Replace(Conversion.Str(Operators.MultiplyObject(DGV[2, e.RowIndex].Value, 10)), " ", "", 1, -1, CompareMethod.Binary)))));
 							
 							TxCTCSS = Strings.Replace(TxCTCSS, ",", "", 1, -1, CompareMethod.Binary);
 							int lenTxCTCSS = Strings.Len(TxCTCSS);
@@ -194,23 +194,23 @@ namespace Analog1
 							return;
 						else if ((Operators.CompareString(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), Strings.Len(RuntimeHelpers.GetObjectValue(DGV[4, e.RowIndex].Value)), 1), "N", false) == 0 & Operators.CompareString(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), 1, 1), "D", false) == 0))
 							
-							if (Operators.ConditionalCompareObjectGreater(Module1_DataPublic.EightToTen(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), 2, 3)), 255, false)) {
-								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 14] = Conversions.ToByte(Operators.ModObject(Module1_DataPublic.EightToTen(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), 2, 3)), 256));
-								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 15] = Conversions.ToByte(Operators.AddObject(0x88, Operators.IntDivideObject(Module1_DataPublic.EightToTen(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), 2, 3)), 256)));
+							if (Operators.ConditionalCompareObjectGreater(Module1_Read_Write.EightToTen1(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), 2, 3)), 255, false)) {
+								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 14] = Conversions.ToByte(Operators.ModObject(Module1_Read_Write.EightToTen1(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), 2, 3)), 256));
+								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 15] = Conversions.ToByte(Operators.AddObject(0x88, Operators.IntDivideObject(Module1_Read_Write.EightToTen1(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), 2, 3)), 256)));
 								
 							} else {
-								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 14] = Conversions.ToByte(Module1_DataPublic.EightToTen(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), 2, 3)));
+								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 14] = Conversions.ToByte(Module1_Read_Write.EightToTen1(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), 2, 3)));
 								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 15] = 136;
 							}
 						else if ((Operators.CompareString(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), Strings.Len(RuntimeHelpers.GetObjectValue(DGV[4, e.RowIndex].Value)), 1), "I", false) == 0 & Operators.CompareString(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), 1, 1), "D", false) == 0))
 							
-							if (Operators.ConditionalCompareObjectGreater(Module1_DataPublic.EightToTen(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), 2, 3)), 255, false)) {
-								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 14] = Conversions.ToByte(Operators.ModObject(Module1_DataPublic.EightToTen(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), 2, 3)), 256));
-								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 15] = Conversions.ToByte(Operators.AddObject(0xA8, Operators.IntDivideObject(Module1_DataPublic.EightToTen(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), 2, 3)), 256)));
+							if (Operators.ConditionalCompareObjectGreater(Module1_Read_Write.EightToTen1(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), 2, 3)), 255, false)) {
+								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 14] = Conversions.ToByte(Operators.ModObject(Module1_Read_Write.EightToTen1(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), 2, 3)), 256));
+								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 15] = Conversions.ToByte(Operators.AddObject(0xA8, Operators.IntDivideObject(Module1_Read_Write.EightToTen1(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), 2, 3)), 256)));
 								
 								
 							} else {
-								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 14] = Conversions.ToByte(Module1_DataPublic.EightToTen(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), 2, 3)));
+								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 14] = Conversions.ToByte(Module1_Read_Write.EightToTen1(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), 2, 3)));
 								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 15] = 168;
 							}
 						else if (Operators.ConditionalCompareObjectEqual(DGV[4, e.RowIndex].Value, "OFF", false)) {
@@ -222,7 +222,7 @@ namespace Analog1
 							
 							
 							
-							RxCTCSS = Module1_DataPublic.DEC_to_HEX(checked((long)Math.Round(Conversion.Val(Strings.Replace(Conversion.Str(Operators.MultiplyObject(DGV[4, e.RowIndex].Value, 10)), " ", "", 1, -1, CompareMethod.Binary)))));
+							RxCTCSS = Module1_Read_Write.NUMtoHEX(checked((int)Math.Round(Conversion.Val(Strings.Replace(Conversion.Str(Operators.MultiplyObject(DGV[4, e.RowIndex].Value, 10)), " ", "", 1, -1, CompareMethod.Binary)))));
 							
 							RxCTCSS = Strings.Replace(RxCTCSS, ",", "", 1, -1, CompareMethod.Binary);
 							int lenRxCTCSS = Strings.Len(RxCTCSS);

@@ -55,9 +55,9 @@ namespace Analog1
 					// give "43625000", which becomes 436.25000.
 					float rxFreq = (float)(Conversion.Val(rxHex) / 100000.0);
 					// When the frequency falls outside the current band, each band entry is
-					// selected in turn until one contains it. The recheck after each selection
-					// relies on that selection changing RXFQMin and RXFQMax. If no band matches,
-					// the last band stays selected.
+					// selected in turn until one contains it; a selection not made through the
+					// drop-down puts that band's RXFQMin and RXFQMax in force. If no band
+					// matches, the last band stays selected.
 					if (Module1_Setting.RXFQMin >= rxFreq | rxFreq >= Module1_Setting.RXFQMax)
 					{
 						int lastBand = checked(Module1_Setting.Com1Max - 1);

@@ -697,9 +697,7 @@ namespace Analog1
 					TmpN1 = 0;
 					for (TmpN2 = 4; TmpN2 <= 19; TmpN2++)
 						TmpN1 += Module1_DataPublic.ReadData[z, TmpN2];
-					// Taking characters 2 and 3 assumes a three-digit hex sum; a two-digit sum
-					// yields only a single digit here.
-					Module1_DataPublic.ReadData[z, 20] = (byte)Math.Round(Conversion.Val("&H" + Strings.Mid(Module1_Read_Write.NUMtoHEX(TmpN1), 2, 2)));
+					Module1_DataPublic.ReadData[z, 20] = (byte)Math.Round(Conversion.Val("&H" + Strings.Right(Module1_Read_Write.NUMtoHEX(TmpN1), 2)));
 					z += 2;
 					if (z > 51)
 						break;
@@ -710,7 +708,7 @@ namespace Analog1
 					TmpN1 = 0;
 					for (TmpN2 = 4; TmpN2 <= 11; TmpN2++)
 						TmpN1 += Module1_DataPublic.ReadData[z, TmpN2];
-					Module1_DataPublic.ReadData[z, 12] = (byte)Math.Round(Conversion.Val("&H" + Strings.Mid(Module1_Read_Write.NUMtoHEX(TmpN1), 2, 2)));
+					Module1_DataPublic.ReadData[z, 12] = (byte)Math.Round(Conversion.Val("&H" + Strings.Right(Module1_Read_Write.NUMtoHEX(TmpN1), 2)));
 					z = (short)(z + 1);
 					if (z > 86)
 						break;
