@@ -157,7 +157,7 @@ namespace Analog1
             this.ToolStripButton1 = new System.Windows.Forms.ToolStripButton();
             this.ToolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
             this.HelpToolStripButton = new System.Windows.Forms.ToolStripButton();
-            this.DGV = new System.Windows.Forms.DataGridView();
+            this.DGV = new Analog1.DataGridView();
             this.Column1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -1041,7 +1041,7 @@ namespace Analog1
         internal System.Windows.Forms.ToolStripButton ToolStripButton1;
         internal System.Windows.Forms.ToolStripSeparator ToolStripSeparator4;
         internal System.Windows.Forms.ToolStripButton HelpToolStripButton;
-        internal System.Windows.Forms.DataGridView DGV;
+        internal Analog1.DataGridView DGV;
         internal System.Windows.Forms.DataGridViewTextBoxColumn Column1;
         internal System.Windows.Forms.DataGridViewTextBoxColumn Column2;
         internal System.Windows.Forms.DataGridViewTextBoxColumn Column3;
