@@ -31,7 +31,7 @@ namespace Analog1
 		private void Button1_Click(object sender, EventArgs e)
 		{
 			Module1_UartAgreememt.Set_comport();
-			Module1_Setting.LOADPATHL1();
+			Module1_Setting.IniWrite("Port", Module1_Setting.SaveCompotr);
 			Close();
 		}
 

@@ -17,7 +17,7 @@ namespace Analog1
 		{
 			Module1_Setting.Language = RadioButton2.Checked ? "Chinese" : "English";
 			Module1_Setting.Language_set1();
-			Module1_Setting.LOADPATHL1();
+			Module1_Setting.IniWrite("Language", Module1_Setting.Language);
 			Close();
 		}
 

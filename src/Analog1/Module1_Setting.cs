@@ -9,7 +9,7 @@ namespace Analog1
 {
 	/// <summary>
 	/// The texts of the current language, the band limits, and the settings file (Setting.ini
-	/// beside the program: port, language, band and the last file's path).
+	/// beside the program: port, language, band and the folder of the last saved file).
 	/// </summary>
 	[StandardModule]
 	internal sealed class Module1_Setting
@@ -124,16 +124,28 @@ namespace Analog1
 			MyProject.Forms.Form1.ComboBox1.SelectedIndex = Conversions.ToInteger(IniRead("Band"));
 		}
 
-		/// <summary>Reads the path of the last saved file.</summary>
+		/// <summary>Reads the folder of the last saved file.</summary>
 		public static void LOADPATHL()
 		{
 			PathLoad = IniRead("Path");
 		}
 
-		/// <summary>Stores the settings file: port, language, band and the last file's path.</summary>
+		/// <summary>Stores the folder of the last saved file.</summary>
 		public static void LOADPATHL1()
 		{
-			File.WriteAllLines(IniFile, new string[] { "Port=" + SaveCompotr, "Language=" + Language, "Band=" + Conversions.ToString(MyProject.Forms.Form1.ComboBox1.SelectedIndex), "Path=" + PathLoad });
+			IniWrite("Path", Path.GetDirectoryName(PathLoad));
+		}
+
+		/// <summary>Stores one setting in the settings file.</summary>
+		public static void IniWrite(string Key, string Value)
+		{
+			string[] lines = File.ReadAllLines(IniFile);
+			for (int i = 0; i < lines.Length; i++)
+			{
+				if (lines[i].StartsWith(Key + "="))
+					lines[i] = Key + "=" + Value;
+			}
+			File.WriteAllLines(IniFile, lines);
 		}
 	}
 }
