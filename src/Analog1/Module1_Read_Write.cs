@@ -58,13 +58,13 @@ namespace Analog1
 					// selected in turn until one contains it; a selection not made through the
 					// drop-down puts that band's RXFQMin and RXFQMax in force. If no band
 					// matches, the last band stays selected.
-					if (Module1_Setting.RXFQMin >= rxFreq | rxFreq >= Module1_Setting.RXFQMax)
+					if (Module1_Setting.RXFQMin > rxFreq | rxFreq > Module1_Setting.RXFQMax)
 					{
 						int lastBand = checked(Module1_Setting.Com1Max - 1);
 						for (int j = 0; j <= lastBand; j++)
 						{
 							MyProject.Forms.Form1.ComboBox1.SelectedIndex = j;
-							if (Module1_Setting.RXFQMin < Conversion.Val(rxHex) / 100000.0 & Conversion.Val(rxHex) / 100000.0 < Module1_Setting.RXFQMax)
+							if (Module1_Setting.RXFQMin <= Conversion.Val(rxHex) / 100000.0 & Conversion.Val(rxHex) / 100000.0 <= Module1_Setting.RXFQMax)
 							{
 								break;
 							}

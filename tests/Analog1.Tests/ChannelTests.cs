@@ -191,21 +191,27 @@ namespace Analog1.Tests
 		}
 
 		[Fact]
-		public void ReadingAChannelOutsideTheBandSelectsTheBandThatHoldsIt()
+		public void ReadingChannelsKeepsABandEdgeAndSelectsTheBandThatHoldsTheOthers()
 		{
 			UI.Run(() =>
 			{
 				Form1 form = UI.Start();
-				Module1_DataPublic.ReadData[21, 7] = 0x15;
-				Module1_DataPublic.ReadData[21, 6] = 0x00;
-				Module1_DataPublic.ReadData[21, 5] = 0x00;
-				Module1_DataPublic.ReadData[21, 4] = 0x00;
+				byte[] edge = { 0x00, 0x00, 0x00, 0x40 }, outside = { 0x00, 0x00, 0x00, 0x15 };
+				for (int i = 0; i < 4; i++)
+				{
+					Module1_DataPublic.ReadData[21, 4 + i] = edge[i];
+					Module1_DataPublic.ReadData[23, 4 + i] = outside[i];
+				}
 				for (int column = 16; column <= 18; column++)
+				{
 					Module1_DataPublic.ReadData[21, column] = 0;
+					Module1_DataPublic.ReadData[23, column] = 0;
+				}
 				Module1_Read_Write.ReadToLoad();
+				Assert.Equal(400.0, form.DGV[1, 0].Value);
 				Assert.Equal(0, form.ComboBox1.SelectedIndex);
-				Assert.Equal(150.0, form.DGV[1, 0].Value);
-				Assert.Equal(new byte[] { 0x00, 0x00, 0x00, 0x15 }, Bytes(21, 4, 4));
+				Assert.Equal(150.0, form.DGV[1, 1].Value);
+				Assert.Equal(outside, Bytes(23, 4, 4));
 			});
 		}
 	}

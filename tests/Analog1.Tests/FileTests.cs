@@ -21,6 +21,41 @@ namespace Analog1.Tests
 			};
 		}
 
+		/// <summary>Programs three different channels and some panel settings, as a user types them.</summary>
+		internal static void EnterChannels(Form1 form)
+		{
+			form.DGV[1, 0].Value = "436.25";
+			form.DGV[2, 0].Value = "88.5";
+			form.DGV[4, 0].Value = "D023N";
+			form.DGV[1, 1].Value = "446.00625";
+			form.DGV[2, 1].Value = "D754I";
+			form.DGV[6, 1].Value = form.Column7.Items[0];
+			form.DGV[9, 1].Value = form.Column10.Items[3];
+			form.DGV[12, 1].Value = "12345678";
+			form.DGV[1, 5].Value = "462.5";
+			form.DGV[11, 5].Value = form.Column12.Items[15];
+			form.ComboBox2.SelectedIndex = 7;
+			form.ComboBox11.SelectedIndex = 1;
+			form.CheckBox3.Checked = true;
+		}
+
+		internal static void CheckChannels(Form1 form)
+		{
+			Assert.Equal(436.25, Conversion.Val(form.DGV[1, 0].Value));
+			Assert.Equal("88.5", form.DGV[2, 0].Value);
+			Assert.Equal("D023N", form.DGV[4, 0].Value);
+			Assert.Equal(446.00625, Conversion.Val(form.DGV[3, 1].Value));
+			Assert.Equal("D754I", form.DGV[2, 1].Value);
+			Assert.Equal(form.Column7.Items[0], form.DGV[6, 1].Value);
+			Assert.Equal(form.Column10.Items[3], form.DGV[9, 1].Value);
+			Assert.Equal("12345678", form.DGV[12, 1].Value);
+			Assert.Equal(form.Column12.Items[15], form.DGV[11, 5].Value);
+			Assert.True(form.DGV[3, 2].ReadOnly);
+			Assert.Equal(7, form.ComboBox2.SelectedIndex);
+			Assert.Equal(1, form.ComboBox11.SelectedIndex);
+			Assert.True(form.CheckBox3.Checked);
+		}
+
 		[Fact]
 		public void SaveThenOpenAfterARestartGivesBackEveryChannelAndSetting()
 		{
@@ -30,19 +65,7 @@ namespace Analog1.Tests
 			UI.Run(() =>
 			{
 				Form1 form = UI.Start();
-				form.DGV[1, 0].Value = "436.25";
-				form.DGV[2, 0].Value = "88.5";
-				form.DGV[4, 0].Value = "D023N";
-				form.DGV[1, 1].Value = "446.00625";
-				form.DGV[2, 1].Value = "D754I";
-				form.DGV[6, 1].Value = form.Column7.Items[0];
-				form.DGV[9, 1].Value = form.Column10.Items[3];
-				form.DGV[12, 1].Value = "12345678";
-				form.DGV[1, 5].Value = "462.5";
-				form.DGV[11, 5].Value = form.Column12.Items[15];
-				form.ComboBox2.SelectedIndex = 7;
-				form.ComboBox11.SelectedIndex = 1;
-				form.CheckBox3.Checked = true;
+				EnterChannels(form);
 				UI.Answer(FileDialog(file, "Save"));
 				form.SaveToolStripMenuItem.PerformClick();
 
@@ -51,19 +74,7 @@ namespace Analog1.Tests
 				UI.Answer(FileDialog(file, "Open"));
 				form.OpenToolStripButton.PerformClick();
 				Assert.Contains("|" + Path.GetFileName(Folder) + "|", UI.Seen[0]);
-				Assert.Equal(436.25, Conversion.Val(form.DGV[1, 0].Value));
-				Assert.Equal("88.5", form.DGV[2, 0].Value);
-				Assert.Equal("D023N", form.DGV[4, 0].Value);
-				Assert.Equal(446.00625, Conversion.Val(form.DGV[3, 1].Value));
-				Assert.Equal("D754I", form.DGV[2, 1].Value);
-				Assert.Equal(form.Column7.Items[0], form.DGV[6, 1].Value);
-				Assert.Equal(form.Column10.Items[3], form.DGV[9, 1].Value);
-				Assert.Equal("12345678", form.DGV[12, 1].Value);
-				Assert.Equal(form.Column12.Items[15], form.DGV[11, 5].Value);
-				Assert.True(form.DGV[3, 2].ReadOnly);
-				Assert.Equal(7, form.ComboBox2.SelectedIndex);
-				Assert.Equal(1, form.ComboBox11.SelectedIndex);
-				Assert.True(form.CheckBox3.Checked);
+				CheckChannels(form);
 				Module1_ZFile.File_Save(again);
 			});
 			Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(again));
