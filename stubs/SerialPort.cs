@@ -30,15 +30,19 @@ namespace Analog1
 			return System.Array.ConvertAll(System.IO.Ports.SerialPort.GetPortNames(), name => name.StartsWith("/dev/ttyS") ? "COM" + (int.Parse(name.Substring(9)) + 1) : name);
 		}
 
+		private volatile int opened;
+
+		// Each Open starts one polling thread; the thread of an earlier Open ends even if the port is open again.
 		public new void Open()
 		{
 			base.Open();
-			new Thread(Poll) { IsBackground = true }.Start();
+			int current = ++opened;
+			new Thread(() => Poll(current)) { IsBackground = true }.Start();
 		}
 
-		private void Poll()
+		private void Poll(int current)
 		{
-			while (IsOpen)
+			while (IsOpen && current == opened)
 			{
 				try
 				{

@@ -234,7 +234,7 @@ namespace Analog1
                                 {
                                     case 1:
                                     case 3:
-                                        e.Graphics.DrawString(Strings.Format(RuntimeHelpers.GetObjectValue(DGV[col[col1 + 1], index2].Value), "0.000000"), new System.Drawing.Font("宋体", 9 * num2), pen.Brush, (20f + num6) * num2, (20 + 21 * (index2 + 2)) * num2);
+                                        e.Graphics.DrawString(Strings.Format(Conversion.Val(DGV[col[col1 + 1], index2].Value), "0.000000"), new System.Drawing.Font("宋体", 9 * num2), pen.Brush, (20f + num6) * num2, (20 + 21 * (index2 + 2)) * num2);
                                         break;
                                     default:
                                         e.Graphics.DrawString(Conversions.ToString(DGV[col[col1 + 1], index2].Value), new System.Drawing.Font("宋体", 9 * num2), pen.Brush, (20f + num6) * num2, (20 + 21 * (index2 + 2)) * num2);
@@ -271,6 +271,7 @@ namespace Analog1
             if (PCount == System.Windows.Forms.DialogResult.OK)
             {
                 PrintDocument1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(PrintDocument1_PrintPage); //启动打印通道
+                PrintDocument1.PrintController = new System.Drawing.Printing.StandardPrintController();
                 PrintDocument1.Print();
             }
         }
@@ -413,7 +414,7 @@ namespace Analog1
 
         private void NewToolStripButton_Click(object sender, System.EventArgs e)
         {
-            Module1_DataPublic.FormMsgBox(1, Module1_Setting.LangStr[1218]); //保存文件
+            this.NewToolStripMenuItem_Click(sender, e);
         }
 
         private void OpenToolStripButton_Click(object sender, System.EventArgs e)

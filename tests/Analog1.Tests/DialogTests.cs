@@ -83,20 +83,27 @@ namespace Analog1.Tests
 				Form1 form = UI.Start();
 				UI.Answer(UI.Click("OK"));
 				form.HelpToolStripButton.PerformClick();
-				Assert.Contains("Analog1 1.0.0", UI.Seen[0]);
+				Assert.Contains("Analog1 1.0.0", UI.Seen[0].Split('|'));
 			});
 		}
 
 		[Fact]
-		public void PrintingFromTheToolbarGivesAPageWithTheProgrammedChannels()
+		public void PrintingAfterAPreviewGivesAPageWithTheOpenedChannels()
 		{
 			string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+			string file = Path.Combine(Path.GetTempPath(), "analog1-print-" + Guid.NewGuid().ToString("N") + ".dat");
 			DateTime before = DateTime.Now;
 			UI.Run(() =>
 			{
 				Form1 form = UI.Start();
 				form.DGV[1, 0].Value = "436.25";
 				form.DGV[1, 1].Value = "446.00625";
+				UI.Answer(FileTests.FileDialog(file, "Save"));
+				form.SaveToolStripButton.PerformClick();
+				UI.Answer(FileTests.FileDialog(file, "Open"));
+				form.OpenToolStripButton.PerformClick();
+				UI.Answer(UI.Close);
+				form.PrintPreviewToolStripButton.PerformClick();
 				UI.Answer(UI.Click("OK"));
 				form.PrintToolStripButton.PerformClick();
 			});
@@ -112,7 +119,7 @@ namespace Analog1.Tests
 			string page = text.StandardOutput.ReadToEnd();
 			text.WaitForExit();
 			Assert.Contains("436.250000", page);
-			Assert.Contains("446.006250", page);
+			Assert.Equal(2, page.Split(new[] { "446.006250" }, StringSplitOptions.None).Length - 1);
 			Assert.Contains(DateTime.Now.ToString("yyyy-MM-dd"), page);
 		}
 	}

@@ -81,7 +81,7 @@ namespace Analog1.Tests
 		}
 
 		[Fact]
-		public void NewAsksAndNoThenOkReturnsToTheFactoryState()
+		public void NewFromTheMenuOrTheToolbarAsksAndNoThenOkReturnsToTheFactoryState()
 		{
 			UI.Run(() =>
 			{
@@ -93,7 +93,7 @@ namespace Analog1.Tests
 				form.NewToolStripMenuItem.PerformClick();
 				Assert.Equal(0x43, Module1_DataPublic.ReadData[21, 7]);
 				UI.Answer(UI.Click("No"), UI.Click("OK"));
-				form.NewToolStripMenuItem.PerformClick();
+				form.NewToolStripButton.PerformClick();
 				Assert.Contains(Module1_Setting.LangStr[1217], UI.Seen.Last());
 				for (int row = 5; row <= 68; row++)
 				{
