@@ -7,11 +7,6 @@ namespace Analog1.Tests
 {
 	public class ChannelTests
 	{
-		private static byte[] Bytes(int row, int first, int count)
-		{
-			return StartTests.Row(row, first, count);
-		}
-
 		/// <summary>Types a tone into the overlay over the current cell and presses Enter.</summary>
 		private static void Tone(Form1 form, int column, string text)
 		{
@@ -30,7 +25,7 @@ namespace Analog1.Tests
 				Form1 form = UI.Start();
 				form.DGV[1, 0].Value = "436.25";
 				Assert.Equal(436.25, Conversion.Val(form.DGV[1, 0].Value));
-				Assert.Equal(new byte[] { 0x00, 0x50, 0x62, 0x43, 0x00, 0x50, 0x62, 0x43 }, Bytes(21, 4, 8));
+				Assert.Equal(new byte[] { 0x00, 0x50, 0x62, 0x43, 0x00, 0x50, 0x62, 0x43 }, StartTests.Row(21, 4, 8));
 				Assert.Equal("OFF", form.DGV[2, 0].Value);
 				Assert.Equal(436.25, Conversion.Val(form.DGV[3, 0].Value));
 				Assert.Equal("OFF", form.DGV[4, 0].Value);
@@ -56,7 +51,7 @@ namespace Analog1.Tests
 				form.DGV[1, 1].Value = "300";
 				Assert.Equal(400.0, form.DGV[1, 1].Value);
 				form.DGV[3, 0].Value = "445.0125";
-				Assert.Equal(new byte[] { 0x50, 0x12, 0x50, 0x44 }, Bytes(21, 8, 4));
+				Assert.Equal(new byte[] { 0x50, 0x12, 0x50, 0x44 }, StartTests.Row(21, 8, 4));
 			});
 		}
 
@@ -68,22 +63,22 @@ namespace Analog1.Tests
 				Form1 form = UI.Start();
 				form.DGV[1, 0].Value = "436.25";
 				Tone(form, 2, "88.5");
-				Assert.Equal(new byte[] { 0x75, 0x03, 0x75, 0x03 }, Bytes(21, 12, 4));
+				Assert.Equal(new byte[] { 0x75, 0x03, 0x75, 0x03 }, StartTests.Row(21, 12, 4));
 				Assert.Equal("88.5", form.DGV[4, 0].Value);
 				Tone(form, 2, "D23N");
 				Assert.Equal("D023N", form.DGV[2, 0].Value);
-				Assert.Equal(new byte[] { 0x13, 0x88 }, Bytes(21, 12, 2));
+				Assert.Equal(new byte[] { 0x13, 0x88 }, StartTests.Row(21, 12, 2));
 				Tone(form, 4, "D754N");
-				Assert.Equal(new byte[] { 0xEC, 0x89 }, Bytes(21, 14, 2));
+				Assert.Equal(new byte[] { 0xEC, 0x89 }, StartTests.Row(21, 14, 2));
 				Tone(form, 4, "D023I");
-				Assert.Equal(new byte[] { 0x13, 0xA8 }, Bytes(21, 14, 2));
+				Assert.Equal(new byte[] { 0x13, 0xA8 }, StartTests.Row(21, 14, 2));
 				Tone(form, 2, "300");
 				Assert.Equal("260.0", form.DGV[2, 0].Value);
 				Tone(form, 2, "20");
 				Assert.Equal("30.0", form.DGV[2, 0].Value);
 				Tone(form, 2, "");
 				Assert.Equal("OFF", form.DGV[2, 0].Value);
-				Assert.Equal(new byte[] { 0xFF, 0xFF }, Bytes(21, 12, 2));
+				Assert.Equal(new byte[] { 0xFF, 0xFF }, StartTests.Row(21, 12, 2));
 			});
 		}
 
@@ -118,9 +113,9 @@ namespace Analog1.Tests
 				Assert.Equal(0xE6, Module1_DataPublic.ReadData[23, 16]);
 				form.DGV[9, 1].Value = form.Column10.Items[5];
 				form.DGV[11, 1].Value = form.Column12.Items[12];
-				Assert.Equal(new byte[] { 5, 0xC0 }, Bytes(23, 17, 2));
+				Assert.Equal(new byte[] { 5, 0xC0 }, StartTests.Row(23, 17, 2));
 				form.DGV[12, 1].Value = "12345678";
-				Assert.Equal(new byte[] { 0x78, 0x56, 0x34, 0x12 }, Bytes(54, 4, 4));
+				Assert.Equal(new byte[] { 0x78, 0x56, 0x34, 0x12 }, StartTests.Row(54, 4, 4));
 			});
 		}
 
@@ -211,7 +206,7 @@ namespace Analog1.Tests
 				Assert.Equal(400.0, form.DGV[1, 0].Value);
 				Assert.Equal(0, form.ComboBox1.SelectedIndex);
 				Assert.Equal(150.0, form.DGV[1, 1].Value);
-				Assert.Equal(outside, Bytes(23, 4, 4));
+				Assert.Equal(outside, StartTests.Row(23, 4, 4));
 			});
 		}
 	}
