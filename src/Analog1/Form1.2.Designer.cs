@@ -66,7 +66,7 @@ namespace Analog1
                                 }
                                 else
                                 {
-                                    CTCDCS.Text = Strings.Format((object)Conversions.ToDouble(CTCDCS.Text), "0.0");
+                                    CTCDCS.Text = Strings.Format((object)Conversion.Val(CTCDCS.Text), "0.0");
                                 }
                             }
                             else
@@ -214,7 +214,7 @@ namespace Analog1
                 for (int index2 = 0; index2 <= num11; ++index2)
                 {
                     num6 += m_width[index2] * num4;
-                    e.Graphics.DrawString(DGV.Columns[index2].HeaderText, new System.Drawing.Font("宋体", 9 * num2), pen.Brush, (20f + num6) * num2, 41f * num2);
+                    e.Graphics.DrawString(DGV.Columns[col[index2 + 1]].HeaderText, new System.Drawing.Font("宋体", 9 * num2), pen.Brush, (20f + num6) * num2, 41f * num2);
                 }
                 int num12 = -1;
                 int num13 = DGV.Rows.Count - 1;
@@ -255,6 +255,7 @@ namespace Analog1
         private void PrintPreviewToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             PrintPreviewDialog1.Document = PrintDocument1;
+            PrintDocument1.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(PrintDocument1_PrintPage);
             PrintDocument1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(PrintDocument1_PrintPage);
             PrintPreviewDialog1.PrintPreviewControl.Zoom = 1.0; //取消预览时的页面放缩
             PrintPreviewDialog1.WindowState = System.Windows.Forms.FormWindowState.Normal;
@@ -270,6 +271,7 @@ namespace Analog1
             System.Windows.Forms.DialogResult PCount = PrintDialog1.ShowDialog();
             if (PCount == System.Windows.Forms.DialogResult.OK)
             {
+                PrintDocument1.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(PrintDocument1_PrintPage);
                 PrintDocument1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(PrintDocument1_PrintPage); //启动打印通道
                 PrintDocument1.PrintController = new System.Drawing.Printing.StandardPrintController();
                 PrintDocument1.Print();
@@ -342,6 +344,8 @@ namespace Analog1
                     catch (System.Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
+                        Module1_DataPublic.Form7MsgBox(0, ex.Message);
+                        Module1_DataPublic.selectCanael = true;
                         ProjectData.ClearProjectError();
                     }
                 }
@@ -451,6 +455,7 @@ namespace Analog1
                 catch (System.Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
+                    Module1_DataPublic.Form7MsgBox(0, ex.Message);
                     ProjectData.ClearProjectError();
                 }
             }

@@ -56,6 +56,7 @@ namespace Analog1
             {
                 TextEditCell = (DataGridViewTextBoxEditingControl)e.Control;
                 TextEditCell.SelectAll();
+                TextEditCell.KeyPress -= Cells_KeyPress2;
                 TextEditCell.KeyPress += Cells_KeyPress2;
             }
         }

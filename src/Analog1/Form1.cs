@@ -288,9 +288,9 @@ namespace Analog1
 							return;
 						if (Operators.ConditionalCompareObjectNotEqual(DGV[12, e.RowIndex].Value, "", false)) {
 							string Ichplus;
-							Ichplus = Conversions.ToString(Conversion.Val(Strings.Replace(Conversion.Str(RuntimeHelpers.GetObjectValue(DGV[12, e.RowIndex].Value)), " ", "", 1, -1, CompareMethod.Binary)));
+							Ichplus = Conversions.ToString(DGV[12, e.RowIndex].Value);
 							
-							Ichplus = Strings.Replace(Ichplus, ",", "", 1, -1, CompareMethod.Binary);
+							Ichplus = Strings.Replace(Ichplus, ",", "", 1, -1, CompareMethod.Binary).PadLeft(8, '0');
 							int len = Strings.Len(Ichplus);
 							
 							

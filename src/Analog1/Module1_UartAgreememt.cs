@@ -511,6 +511,8 @@ namespace Analog1
 				{
 					if (enumerator is IDisposable)
 						(enumerator as IDisposable).Dispose();
+					if (My.MyProject.Forms.Form1.SerialPort1.IsOpen)
+						My.MyProject.Forms.Form1.SerialPort1.Close();
 				}
 			}
 			// The "not found" message only appears when no port passed Connect.

@@ -76,6 +76,8 @@ namespace Analog1.Tests
 				Assert.Equal("260.0", form.DGV[2, 0].Value);
 				Tone(form, 2, "20");
 				Assert.Equal("30.0", form.DGV[2, 0].Value);
+				Tone(form, 2, "88N");
+				Assert.Equal("88.0", form.DGV[2, 0].Value);
 				Tone(form, 2, "");
 				Assert.Equal("OFF", form.DGV[2, 0].Value);
 				Assert.Equal(new byte[] { 0xFF, 0xFF }, StartTests.Row(21, 12, 2));
@@ -116,6 +118,8 @@ namespace Analog1.Tests
 				Assert.Equal(new byte[] { 5, 0xC0 }, StartTests.Row(23, 17, 2));
 				form.DGV[12, 1].Value = "12345678";
 				Assert.Equal(new byte[] { 0x78, 0x56, 0x34, 0x12 }, StartTests.Row(54, 4, 4));
+				form.DGV[12, 1].Value = "00001234";
+				Assert.Equal(new byte[] { 0x34, 0x12, 0x00, 0x00 }, StartTests.Row(54, 4, 4));
 			});
 		}
 

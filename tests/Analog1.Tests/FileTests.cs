@@ -76,6 +76,10 @@ namespace Analog1.Tests
 				Assert.Contains("|" + Path.GetFileName(Folder) + "|", UI.Seen[0]);
 				CheckChannels(form);
 				Module1_ZFile.File_Save(again);
+
+				UI.Answer(FileDialog("/sys/channels", "Save"), UI.Click("OK"));
+				form.SaveToolStripButton.PerformClick();
+				Assert.Contains("/sys/channels.dat", UI.Seen.Last());
 			});
 			Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(again));
 		}
@@ -122,6 +126,12 @@ namespace Analog1.Tests
 				form.Close();
 				Assert.True(form.IsDisposed);
 				Assert.True(File.Exists(file));
+
+				form = UI.Start();
+				UI.Answer(UI.Click(Module1_Setting.LangStr[1100]), FileDialog("/sys/closing", "Save"), UI.Click("OK"));
+				form.Close();
+				Assert.False(form.IsDisposed);
+				Assert.Contains("/sys/closing.dat", UI.Seen.Last());
 
 				form = UI.Start();
 				UI.Answer(UI.Click(Module1_Setting.LangStr[1101]));
