@@ -18,10 +18,10 @@ namespace Analog1
             Module1_ZFile.FormDataLoad();
             Module1_Setting.Language_set1();
             Module1_Setting.LOADPATHL();
-            Module1_UartAgreememt.CommandLoad();
+            Module1_UartAgreement.CommandLoad();
             Module1_Setting.Form1_Asetup();
             Module1_Setting.SelectIni();
-            COMStatus.Text = "COM" + Module1_Setting.SaveCompotr;
+            COMStatus.Text = "COM" + Module1_Setting.SaveComport;
             Module1_Setting.CHnum = Module1_Setting.CHMAX;
             DGV.Rows.Add(Module1_Setting.CHnum);
             int lastRow = checked(Module1_Setting.CHnum - 1);

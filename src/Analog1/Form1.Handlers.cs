@@ -345,7 +345,7 @@ namespace Analog1
                     {
                         ProjectData.SetProjectError(ex);
                         Module1_DataPublic.Form7MsgBox(0, ex.Message);
-                        Module1_DataPublic.selectCanael = true;
+                        Module1_DataPublic.selectCancel = true;
                         ProjectData.ClearProjectError();
                     }
                 }
@@ -354,11 +354,11 @@ namespace Analog1
             {
 
             }
-            e.Cancel = Module1_DataPublic.selectCanael;
+            e.Cancel = Module1_DataPublic.selectCancel;
         }
         private void exit_end()
         {
-            Module1_DataPublic.selectCanael = false;
+            Module1_DataPublic.selectCancel = false;
             Module1_DataPublic.selectNo = true;
             Module1_DataPublic.OPENSAVE = false;
             Module1_Setting.Language_set2();
@@ -654,14 +654,14 @@ namespace Analog1
 
         private void SerialPort1_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
         {
-            switch (Module1_UartAgreememt.ReceivedType)
+            switch (Module1_UartAgreement.ReceivedType)
             {
                 case 0: //读模拟数据
                     if (SerialPort1.BytesToRead >= 21)//设置接收字节数
                     {
                         Module1_DataPublic.RRW = new byte[21]; //接收数组初始化
                         SerialPort1.Read(Module1_DataPublic.RRW, 0, 21);
-                        Module1_UartAgreememt.MSCOMMFlag = true;
+                        Module1_UartAgreement.MSCOMMFlag = true;
                     }
                     else
                     { }
@@ -671,7 +671,7 @@ namespace Analog1
                     {
                         Module1_DataPublic.RRW = new byte[1]; //接收数组初始化
                         SerialPort1.Read(Module1_DataPublic.RRW, 0, 1);
-                        Module1_UartAgreememt.MSCOMMFlag = true;
+                        Module1_UartAgreement.MSCOMMFlag = true;
                     }
                     else
                     { }
@@ -681,7 +681,7 @@ namespace Analog1
                     {
                         Module1_DataPublic.RRW = new byte[13]; //接收数组初始化
                         SerialPort1.Read(Module1_DataPublic.RRW, 0, 13);
-                        Module1_UartAgreememt.MSCOMMFlag = true;
+                        Module1_UartAgreement.MSCOMMFlag = true;
                     }
                     else
                     { }
@@ -691,7 +691,7 @@ namespace Analog1
                     {
                         Module1_DataPublic.RRW = new byte[21]; //接收数组初始化
                         SerialPort1.Read(Module1_DataPublic.RRW, 0, 21);
-                        Module1_UartAgreememt.MSCOMMFlag = true;
+                        Module1_UartAgreement.MSCOMMFlag = true;
                     }
                     else
                     { }
@@ -701,7 +701,7 @@ namespace Analog1
                     {
                         Module1_DataPublic.RRW = new byte[2]; //接收数组初始化
                         SerialPort1.Read(Module1_DataPublic.RRW, 0, 2);
-                        Module1_UartAgreememt.MSCOMMFlag = true;
+                        Module1_UartAgreement.MSCOMMFlag = true;
                     }
                     else
                     { }
@@ -711,7 +711,7 @@ namespace Analog1
 
         private void COMStatus_TextChanged(object sender, System.EventArgs e)
         {
-            Module1_Setting.SaveCompotr = Strings.Mid(COMStatus.Text, 4, unchecked(COMStatus.Text.Length - 3));
+            Module1_Setting.SaveComport = Strings.Mid(COMStatus.Text, 4, unchecked(COMStatus.Text.Length - 3));
             foreach (System.Windows.Forms.RadioButton radioButton in My.MyProject.Forms.Form3.GroupBox1.Controls)
             {
                 if (Operators.CompareString(radioButton.Text, COMStatus.Text, false) == 0)

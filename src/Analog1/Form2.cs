@@ -20,10 +20,10 @@ namespace Analog1
 			if (Operators.CompareString(Module1_Setting.ReadOrWrite, "Write!", false) == 0)
 			{
 				Module1_Read_Write.WRITEMIMA();
-				Module1_UartAgreememt.Read_Comport(false);
+				Module1_UartAgreement.Read_Comport(false);
 			}
 			else
-				Module1_UartAgreememt.Read_Comport(true);
+				Module1_UartAgreement.Read_Comport(true);
 		}
 	}
 }

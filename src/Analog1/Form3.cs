@@ -25,13 +25,13 @@ namespace Analog1
 		private void Form3_VisibleChanged(object sender, EventArgs e)
 		{
 			if (Visible)
-				Module1_UartAgreememt.Get_PortName();
+				Module1_UartAgreement.Get_PortName();
 		}
 
 		private void Button1_Click(object sender, EventArgs e)
 		{
-			Module1_UartAgreememt.Set_comport();
-			Module1_Setting.IniWrite("Port", Module1_Setting.SaveCompotr);
+			Module1_UartAgreement.Set_comport();
+			Module1_Setting.IniWrite("Port", Module1_Setting.SaveComport);
 			Close();
 		}
 

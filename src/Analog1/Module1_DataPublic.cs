@@ -30,7 +30,7 @@ namespace Analog1
 		public static bool PassWordFlag;
 		public static bool MiMa;
 		public static bool OPENSAVE;
-		public static bool selectCanael;
+		public static bool selectCancel;
 		public static bool selectNo;
 
 		public static void Sleep(int ms)
@@ -40,7 +40,7 @@ namespace Analog1
 
 		/// <summary>
 		/// Asks a Yes/No/Cancel question in Form6, whose buttons Language_set2 captions: Yes sets
-		/// OPENSAVE, No selectNo, Cancel (or closing the box) selectCanael.
+		/// OPENSAVE, No selectNo, Cancel (or closing the box) selectCancel.
 		/// </summary>
 		public static void FormMsgBox(int Style, string Text)
 		{
@@ -54,7 +54,7 @@ namespace Analog1
 					selectNo = true;
 					break;
 				default:
-					selectCanael = true;
+					selectCancel = true;
 					break;
 			}
 		}

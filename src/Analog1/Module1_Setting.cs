@@ -25,7 +25,7 @@ namespace Analog1
 		public static bool CB1Flag;
 		public static int CHMAX = 16;
 		public static int CHnum;
-		public static string SaveCompotr = "";
+		public static string SaveComport = "";
 		public static string PathLoad = "";
 
 		private static string IniFile
@@ -118,7 +118,7 @@ namespace Analog1
 		/// <summary>Reads the port, the language and the band from the settings file.</summary>
 		public static void SelectIni()
 		{
-			SaveCompotr = IniRead("Port");
+			SaveComport = IniRead("Port");
 			Language = IniRead("Language");
 			Language_set1();
 			MyProject.Forms.Form1.ComboBox1.SelectedIndex = Conversions.ToInteger(IniRead("Band"));

@@ -14,7 +14,7 @@ namespace Analog1
 	/// and the port radio buttons in Form3.GroupBox1.
 	/// </summary>
 	[StandardModule]
-	internal sealed class Module1_UartAgreememt
+	internal sealed class Module1_UartAgreement
 	{
 		/// <summary>
 		/// Poll budget in 10 ms sleeps; CommandLoad sets it to 50, so each handshake wait gives up
