@@ -28,11 +28,11 @@ namespace Analog1
             for (int row = 0; row <= lastRow; row = checked(row + 1))
             {
                 DGV.Rows[row].Height = 21;
-                DGV[0, row].Value = (object)checked(row + 1);
+                DGV[0, row].Value = checked(row + 1);
                 int lastColumn = checked(DGV.Columns.Count - 1);
                 for (int column = 2; column <= lastColumn; column = checked(column + 1))
                 {
-                    DGV[column, row].Value = (object)"";
+                    DGV[column, row].Value = "";
                     DGV[column, row].ReadOnly = true;
                     DGV.Rows[row].Cells[column].Style.BackColor = System.Drawing.Color.Gray;
                 }

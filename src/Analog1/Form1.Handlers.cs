@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 
@@ -47,7 +46,7 @@ namespace Analog1
             switch (CTCDCS.Text)
             {
                 case "":
-                    DGV.CurrentCell.Value = (object)"OFF";
+                    DGV.CurrentCell.Value = "OFF";
                     CTCDCS.Visible = false;
                     return;
                 default:
@@ -58,15 +57,15 @@ namespace Analog1
                             {
                                 if (Conversion.Val(CTCDCS.Text) < 30.0)
                                 {
-                                    CTCDCS.Text = Strings.Format((object)30, "0.0");
+                                    CTCDCS.Text = Strings.Format(30, "0.0");
                                 }
                                 else if (Conversion.Val(CTCDCS.Text) > 260.0)
                                 {
-                                    CTCDCS.Text = Strings.Format((object)260, "0.0");
+                                    CTCDCS.Text = Strings.Format(260, "0.0");
                                 }
                                 else
                                 {
-                                    CTCDCS.Text = Strings.Format((object)Conversion.Val(CTCDCS.Text), "0.0");
+                                    CTCDCS.Text = Strings.Format(Conversion.Val(CTCDCS.Text), "0.0");
                                 }
                             }
                             else
@@ -108,7 +107,7 @@ namespace Analog1
                             CTCDCS.Text = "OFF";
                             break;
                     }
-                    DGV.CurrentCell.Value = (object)CTCDCS.Text;
+                    DGV.CurrentCell.Value = CTCDCS.Text;
                     CTCDCS.Visible = false;
                     return;
             }
@@ -132,7 +131,7 @@ namespace Analog1
             int[] col = new int[16];
             float num6;
             System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.Black, 2f);
-            DateTime time1 = DateTime.Parse(Conversions.ToString(DateAndTime.Now));
+            DateTime time1 = DateAndTime.Now;
             string text1;
             string text2 = Conversions.ToString(time1.Month);
             string text3 = Conversions.ToString(time1.Day);
@@ -190,7 +189,7 @@ namespace Analog1
                 {
                     try
                     {
-                        if (Operators.CompareString(Conversion.Str(RuntimeHelpers.GetObjectValue(DGV[1, index2].Value)), "", false) != 0)
+                        if (Operators.CompareString(Conversion.Str(DGV[1, index2].Value), "", false) != 0)
                             ++rowCount;
                     }
                     catch (System.Exception ex)
@@ -216,15 +215,13 @@ namespace Analog1
                     num6 += m_width[index2] * num4;
                     e.Graphics.DrawString(DGV.Columns[col[index2 + 1]].HeaderText, new System.Drawing.Font("宋体", 9 * num2), pen.Brush, (20f + num6) * num2, 41f * num2);
                 }
-                int num12 = -1;
                 int num13 = DGV.Rows.Count - 1;
                 for (int index2 = 0; index2 <= num13; ++index2)
                 {
                     num6 = 0.0f;
-                    ++num12;
                     try
                     {
-                        if (Operators.CompareString(Strings.Trim(Conversion.Str(RuntimeHelpers.GetObjectValue(DGV[1, index2].Value))), "", false) != 0)
+                        if (Operators.CompareString(Strings.Trim(Conversion.Str(DGV[1, index2].Value)), "", false) != 0)
                         {
                             int num14 = count - 1;
                             for (int col1 = 0; col1 <= num14; ++col1)
@@ -265,7 +262,7 @@ namespace Analog1
         private void PrintToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             PrintDialog1.Document = PrintDocument1;
-            PrintDialog1.PrinterSettings.Copies = (short)1;
+            PrintDialog1.PrinterSettings.Copies = 1;
             PrintDialog1.PrinterSettings.FromPage = 1;
             PrintDialog1.PrinterSettings.ToPage = 1;
             System.Windows.Forms.DialogResult PCount = PrintDialog1.ShowDialog();
@@ -430,7 +427,7 @@ namespace Analog1
             OpenFileDialog1.Filter = "All File(*.*)|*.*|(*.dat)|*.dat";
             OpenFileDialog1.FilterIndex = 2;
             OpenFileDialog1.Title = "Open";
-            if (System.Windows.Forms.DialogResult.OK == OpenFileDialog1.ShowDialog((System.Windows.Forms.IWin32Window)this))
+            if (System.Windows.Forms.DialogResult.OK == OpenFileDialog1.ShowDialog(this))
             {
                 string filename = OpenFileDialog1.FileName;
                 Module1_ZFile.File_Open(filename); //打开频率文件
@@ -553,19 +550,19 @@ namespace Analog1
         {
             if (e.ColumnIndex == 1)
             {
-                if (Conversion.Val(RuntimeHelpers.GetObjectValue(DGV[e.ColumnIndex, e.RowIndex].Value)) < Module1_Setting.RXFQMin)
+                if (Conversion.Val(DGV[e.ColumnIndex, e.RowIndex].Value) < Module1_Setting.RXFQMin)
                 {
                     int num2 = DGV.Columns.Count - 1;
                     for (int index1 = 2; index1 <= num2; ++index1)
                     {
-                        DGV[index1, e.RowIndex].Value = (object)"";
+                        DGV[index1, e.RowIndex].Value = "";
                         DGV[index1, e.RowIndex].ReadOnly = true;
                         DGV.Rows[e.RowIndex].Cells[index1].Style.BackColor = System.Drawing.Color.Gray;
                     }
                     for (int index1 = 4; index1 <= 22; ++index1)
                     {
-                        Module1_DataPublic.ReadData[2 * (e.RowIndex + 8) + 5, index1] = (byte)byte.MaxValue;
-                        Module1_DataPublic.ReadData[2 * (e.RowIndex + 8) + 6, index1] = (byte)byte.MaxValue;
+                        Module1_DataPublic.ReadData[2 * (e.RowIndex + 8) + 5, index1] = byte.MaxValue;
+                        Module1_DataPublic.ReadData[2 * (e.RowIndex + 8) + 6, index1] = byte.MaxValue;
                     }
                 }
             }
@@ -619,10 +616,10 @@ namespace Analog1
         private void CheckBox1_CheckedChanged(object sender, System.EventArgs e)
         {
             if (CheckBox1.Checked)
-                Module1_DataPublic.ReadData[7, 19] = checked((byte)((uint)Module1_DataPublic.ReadData[7, 19] | 1U));
+                Module1_DataPublic.ReadData[7, 19] = checked((byte)(Module1_DataPublic.ReadData[7, 19] | 1));
             else
             {
-                Module1_DataPublic.ReadData[7, 19] = checked((byte)((uint)Module1_DataPublic.ReadData[7, 19] & 254U));
+                Module1_DataPublic.ReadData[7, 19] = checked((byte)(Module1_DataPublic.ReadData[7, 19] & 254));
             }
         }
 
@@ -633,10 +630,10 @@ namespace Analog1
         private void CheckBox3_CheckedChanged(object sender, System.EventArgs e)
         {
             if (CheckBox3.Checked)
-                Module1_DataPublic.ReadData[7, 19] = checked((byte)((uint)Module1_DataPublic.ReadData[7, 19] | 2U));
+                Module1_DataPublic.ReadData[7, 19] = checked((byte)(Module1_DataPublic.ReadData[7, 19] | 2));
             else
             {
-                Module1_DataPublic.ReadData[7, 19] = checked((byte)((uint)Module1_DataPublic.ReadData[7, 19] & 253U));
+                Module1_DataPublic.ReadData[7, 19] = checked((byte)(Module1_DataPublic.ReadData[7, 19] & 253));
             }
         }
 

@@ -1,9 +1,5 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
-
-using System.Runtime;
-using System.Runtime.CompilerServices;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System.Windows.Forms;
@@ -26,19 +22,19 @@ namespace Analog1
 						
 						if (Operators.CompareString(st, "", false) == 0) { //unit Editer Clear!
 							
-							DGV_CellLeave(RuntimeHelpers.GetObjectValue(sender), e);
+							DGV_CellLeave(sender, e);
 							return;
 						}
 						
 						//min & max limit
 						
-						if (Conversion.Val(RuntimeHelpers.GetObjectValue(DGV[1, e.RowIndex].Value)) > Module1_Setting.RXFQMax)
+						if (Conversion.Val(DGV[1, e.RowIndex].Value) > Module1_Setting.RXFQMax)
 							DGV[1, e.RowIndex].Value = Module1_Setting.RXFQMax;
-						else if (Conversion.Val(RuntimeHelpers.GetObjectValue(DGV[1, e.RowIndex].Value)) < Module1_Setting.RXFQMin)
+						else if (Conversion.Val(DGV[1, e.RowIndex].Value) < Module1_Setting.RXFQMin)
 							DGV[1, e.RowIndex].Value = Module1_Setting.RXFQMin;
 						
 						
-						DGV[1, e.RowIndex].Value = Math.Round(Convert.ToDouble(RuntimeHelpers.GetObjectValue(DGV[1, e.RowIndex].Value)), 5);
+						DGV[1, e.RowIndex].Value = Math.Round(Convert.ToDouble(DGV[1, e.RowIndex].Value), 5);
 						
 						
 						
@@ -57,49 +53,49 @@ namespace Analog1
 							}
 						}
 						
-						if (Conversions.ToBoolean((Operators.AndObject(Operators.AndObject(Operators.CompareObjectEqual(DGV[3, e.RowIndex].Value, null, false), (
-									(int)Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 8]) == 255), ((int)Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 9]) == 255))))
+						if (Conversions.ToBoolean((Operators.AndObject(Operators.AndObject(Operators.CompareObjectEqual(DGV[3, e.RowIndex].Value, null, false),
+									Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 8] == 255), Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 9] == 255))))
 							if (ComboBox13.SelectedIndex == 1) {
-								DGV[2, e.RowIndex].Value = RuntimeHelpers.GetObjectValue(CTCDCS.Items[0]);
-								DGV[3, e.RowIndex].Value = RuntimeHelpers.GetObjectValue(DGV[1, e.RowIndex].Value);
-								DGV[4, e.RowIndex].Value = RuntimeHelpers.GetObjectValue(CTCDCS.Items[0]);
+								DGV[2, e.RowIndex].Value = CTCDCS.Items[0];
+								DGV[3, e.RowIndex].Value = DGV[1, e.RowIndex].Value;
+								DGV[4, e.RowIndex].Value = CTCDCS.Items[0];
 								
-								DGV[5, e.RowIndex].Value = RuntimeHelpers.GetObjectValue(Column6.Items[1]);
-								DGV[6, e.RowIndex].Value = RuntimeHelpers.GetObjectValue(Column7.Items[1]);
-								DGV[7, e.RowIndex].Value = RuntimeHelpers.GetObjectValue(Column8.Items[1]);
+								DGV[5, e.RowIndex].Value = Column6.Items[1];
+								DGV[6, e.RowIndex].Value = Column7.Items[1];
+								DGV[7, e.RowIndex].Value = Column8.Items[1];
 								
-								DGV[8, e.RowIndex].Value = RuntimeHelpers.GetObjectValue(Column9.Items[0]);
+								DGV[8, e.RowIndex].Value = Column9.Items[0];
 								
-								DGV[9, e.RowIndex].Value = RuntimeHelpers.GetObjectValue(Column10.Items[0]);
+								DGV[9, e.RowIndex].Value = Column10.Items[0];
 								
-								DGV[10, e.RowIndex].Value = RuntimeHelpers.GetObjectValue(Column11.Items[0]);
-								DGV[11, e.RowIndex].Value = RuntimeHelpers.GetObjectValue(Column12.Items[0]);
+								DGV[10, e.RowIndex].Value = Column11.Items[0];
+								DGV[11, e.RowIndex].Value = Column12.Items[0];
 								
 								DGV[12, e.RowIndex].Value = "FFFFFFFF";
 								
 								
 							} else {
-								DGV[2, e.RowIndex].Value = RuntimeHelpers.GetObjectValue(CTCDCS.Items[0]);
-								DGV[3, e.RowIndex].Value = RuntimeHelpers.GetObjectValue(DGV[1, e.RowIndex].Value);
-								DGV[4, e.RowIndex].Value = RuntimeHelpers.GetObjectValue(CTCDCS.Items[0]);
+								DGV[2, e.RowIndex].Value = CTCDCS.Items[0];
+								DGV[3, e.RowIndex].Value = DGV[1, e.RowIndex].Value;
+								DGV[4, e.RowIndex].Value = CTCDCS.Items[0];
 								
 								
-								DGV[5, e.RowIndex].Value = RuntimeHelpers.GetObjectValue(Column6.Items[1]);
-								DGV[6, e.RowIndex].Value = RuntimeHelpers.GetObjectValue(Column7.Items[1]);
-								DGV[7, e.RowIndex].Value = RuntimeHelpers.GetObjectValue(Column8.Items[1]);
+								DGV[5, e.RowIndex].Value = Column6.Items[1];
+								DGV[6, e.RowIndex].Value = Column7.Items[1];
+								DGV[7, e.RowIndex].Value = Column8.Items[1];
 								
-								DGV[8, e.RowIndex].Value = RuntimeHelpers.GetObjectValue(Column9.Items[0]);
+								DGV[8, e.RowIndex].Value = Column9.Items[0];
 								
-								DGV[9, e.RowIndex].Value = RuntimeHelpers.GetObjectValue(Column10.Items[0]);
+								DGV[9, e.RowIndex].Value = Column10.Items[0];
 								
-								DGV[10, e.RowIndex].Value = RuntimeHelpers.GetObjectValue(Column11.Items[0]);
-								DGV[11, e.RowIndex].Value = RuntimeHelpers.GetObjectValue(Column12.Items[0]);
+								DGV[10, e.RowIndex].Value = Column11.Items[0];
+								DGV[11, e.RowIndex].Value = Column12.Items[0];
 								
 								DGV[12, e.RowIndex].Value = "FFFFFFFF";
 								
 							}
 						
-						DGV[3, e.RowIndex].Value = RuntimeHelpers.GetObjectValue(DGV[1, e.RowIndex].Value);
+						DGV[3, e.RowIndex].Value = DGV[1, e.RowIndex].Value;
 						
 						break;
 						
@@ -113,7 +109,7 @@ namespace Analog1
 							
 						} else if (Conversions.ToBoolean(Operators.OrObject(Operators.CompareObjectEqual(DGV[2, e.RowIndex].Value, "加密", false), Operators.CompareObjectEqual(DGV[2, e.RowIndex].Value, "Encrypted", false))))
 							return;
-						else if ((Operators.CompareString(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), Strings.Len(RuntimeHelpers.GetObjectValue(DGV[2, e.RowIndex].Value)), 1), "N", false) == 0 & Operators.CompareString(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), 1, 1), "D", false) == 0))
+						else if ((Operators.CompareString(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), Strings.Len(DGV[2, e.RowIndex].Value), 1), "N", false) == 0 & Operators.CompareString(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), 1, 1), "D", false) == 0))
 							
 							if (Operators.ConditionalCompareObjectGreater(Module1_Read_Write.EightToTen1(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), 2, 3)), 255, false)) {
 								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 12] = Conversions.ToByte(Operators.ModObject(Module1_Read_Write.EightToTen1(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), 2, 3)), 256));
@@ -123,7 +119,7 @@ namespace Analog1
 								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 12] = Conversions.ToByte(Module1_Read_Write.EightToTen1(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), 2, 3)));
 								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 13] = 136;
 							}
-						else if ((Operators.CompareString(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), Strings.Len(RuntimeHelpers.GetObjectValue(DGV[2, e.RowIndex].Value)), 1), "I", false) == 0 & Operators.CompareString(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), 1, 1), "D", false) == 0))
+						else if ((Operators.CompareString(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), Strings.Len(DGV[2, e.RowIndex].Value), 1), "I", false) == 0 & Operators.CompareString(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), 1, 1), "D", false) == 0))
 							
 							if (Operators.ConditionalCompareObjectGreater(Module1_Read_Write.EightToTen1(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), 2, 3)), 255, false)) {
 								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 12] = Conversions.ToByte(Operators.ModObject(Module1_Read_Write.EightToTen1(Strings.Mid(Conversions.ToString(DGV[2, e.RowIndex].Value), 2, 3)), 256));
@@ -153,7 +149,7 @@ namespace Analog1
 						}
 						
 						
-						DGV[4, e.RowIndex].Value = RuntimeHelpers.GetObjectValue(DGV[2, e.RowIndex].Value);
+						DGV[4, e.RowIndex].Value = DGV[2, e.RowIndex].Value;
 						break;
 					case 3:
 						if (Module1_Read_Write.ReadBeginL == true)
@@ -167,13 +163,13 @@ namespace Analog1
 						
 						//min & max limit
 						
-						if (Conversion.Val(RuntimeHelpers.GetObjectValue(DGV[3, e.RowIndex].Value)) > Module1_Setting.RXFQMax)
+						if (Conversion.Val(DGV[3, e.RowIndex].Value) > Module1_Setting.RXFQMax)
 							DGV[3, e.RowIndex].Value = Module1_Setting.RXFQMax;
-						else if (Conversion.Val(RuntimeHelpers.GetObjectValue(DGV[3, e.RowIndex].Value)) < Module1_Setting.RXFQMin)
+						else if (Conversion.Val(DGV[3, e.RowIndex].Value) < Module1_Setting.RXFQMin)
 							DGV[3, e.RowIndex].Value = Module1_Setting.RXFQMin;
 						
 						
-						DGV[3, e.RowIndex].Value = Math.Round(Convert.ToDouble(RuntimeHelpers.GetObjectValue(DGV[3, e.RowIndex].Value)), 5);
+						DGV[3, e.RowIndex].Value = Math.Round(Convert.ToDouble(DGV[3, e.RowIndex].Value), 5);
 						
 						string Rrr = Strings.Replace(Conversion.Str(Operators.MultiplyObject(DGV[3, e.RowIndex].Value, 100000)), " ", "", 1, -1, CompareMethod.Binary);
 						
@@ -192,7 +188,7 @@ namespace Analog1
 							Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 15] = 255;
 						} else if (Conversions.ToBoolean(Operators.OrObject(Operators.CompareObjectEqual(DGV[4, e.RowIndex].Value, "加密", false), Operators.CompareObjectEqual(DGV[4, e.RowIndex].Value, "Encrypted", false))))
 							return;
-						else if ((Operators.CompareString(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), Strings.Len(RuntimeHelpers.GetObjectValue(DGV[4, e.RowIndex].Value)), 1), "N", false) == 0 & Operators.CompareString(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), 1, 1), "D", false) == 0))
+						else if ((Operators.CompareString(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), Strings.Len(DGV[4, e.RowIndex].Value), 1), "N", false) == 0 & Operators.CompareString(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), 1, 1), "D", false) == 0))
 							
 							if (Operators.ConditionalCompareObjectGreater(Module1_Read_Write.EightToTen1(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), 2, 3)), 255, false)) {
 								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 14] = Conversions.ToByte(Operators.ModObject(Module1_Read_Write.EightToTen1(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), 2, 3)), 256));
@@ -202,7 +198,7 @@ namespace Analog1
 								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 14] = Conversions.ToByte(Module1_Read_Write.EightToTen1(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), 2, 3)));
 								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 15] = 136;
 							}
-						else if ((Operators.CompareString(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), Strings.Len(RuntimeHelpers.GetObjectValue(DGV[4, e.RowIndex].Value)), 1), "I", false) == 0 & Operators.CompareString(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), 1, 1), "D", false) == 0))
+						else if ((Operators.CompareString(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), Strings.Len(DGV[4, e.RowIndex].Value), 1), "I", false) == 0 & Operators.CompareString(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), 1, 1), "D", false) == 0))
 							
 							if (Operators.ConditionalCompareObjectGreater(Module1_Read_Write.EightToTen1(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), 2, 3)), 255, false)) {
 								Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 14] = Conversions.ToByte(Operators.ModObject(Module1_Read_Write.EightToTen1(Strings.Mid(Conversions.ToString(DGV[4, e.RowIndex].Value), 2, 3)), 256));
@@ -238,49 +234,49 @@ namespace Analog1
 							return;
 						Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 16] = (byte)(Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 16] & 239);
 						if (Operators.ConditionalCompareObjectNotEqual(DGV[5, e.RowIndex].Value, "", false))
-							Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 16] = checked((byte)(Module1_DataPublic.ReadData[2 * (e.RowIndex + 8) + 5, 16] | (16 * Column6.Items.IndexOf(RuntimeHelpers.GetObjectValue(DGV[5, e.RowIndex].Value)))));
+							Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 16] = checked((byte)(Module1_DataPublic.ReadData[2 * (e.RowIndex + 8) + 5, 16] | (16 * Column6.Items.IndexOf(DGV[5, e.RowIndex].Value))));
 						break;
 					case 6:
 						if (Module1_Read_Write.ReadBeginL == true)
 							return;
 						Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 16] = (byte)(Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 16] & 254);
 						if (Operators.ConditionalCompareObjectNotEqual(DGV[6, e.RowIndex].Value, "", false))
-							Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 16] = checked((byte)(Module1_DataPublic.ReadData[2 * (e.RowIndex + 8) + 5, 16] | (1 * Column7.Items.IndexOf(RuntimeHelpers.GetObjectValue(DGV[6, e.RowIndex].Value)))));
+							Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 16] = checked((byte)(Module1_DataPublic.ReadData[2 * (e.RowIndex + 8) + 5, 16] | (1 * Column7.Items.IndexOf(DGV[6, e.RowIndex].Value))));
 						break;
 					case 7:
 						if (Module1_Read_Write.ReadBeginL == true)
 							return;
 						Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 16] = (byte)(Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 16] & 251);
 						if (Operators.ConditionalCompareObjectNotEqual(DGV[7, e.RowIndex].Value, "", false))
-							Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 16] = checked((byte)(Module1_DataPublic.ReadData[2 * (e.RowIndex + 8) + 5, 16] | (4 * Column8.Items.IndexOf(RuntimeHelpers.GetObjectValue(DGV[7, e.RowIndex].Value)))));
+							Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 16] = checked((byte)(Module1_DataPublic.ReadData[2 * (e.RowIndex + 8) + 5, 16] | (4 * Column8.Items.IndexOf(DGV[7, e.RowIndex].Value))));
 						break;
 					case 8:
 						if (Module1_Read_Write.ReadBeginL == true)
 							return;
 						Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 16] = (byte)(Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 16] & 63);
 						if (Operators.ConditionalCompareObjectNotEqual(DGV[8, e.RowIndex].Value, "", false))
-							Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 16] = checked((byte)(Module1_DataPublic.ReadData[2 * (e.RowIndex + 8) + 5, 16] | (64 * Column9.Items.IndexOf(RuntimeHelpers.GetObjectValue(DGV[8, e.RowIndex].Value)))));
+							Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 16] = checked((byte)(Module1_DataPublic.ReadData[2 * (e.RowIndex + 8) + 5, 16] | (64 * Column9.Items.IndexOf(DGV[8, e.RowIndex].Value))));
 						break;
 					case 9:
 						if (Module1_Read_Write.ReadBeginL == true)
 							return;
 						if (Operators.ConditionalCompareObjectNotEqual(DGV[9, e.RowIndex].Value, "", false))
 							
-							Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 17] = checked((byte)(1 * Column10.Items.IndexOf(RuntimeHelpers.GetObjectValue(DGV[9, e.RowIndex].Value))));
+							Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 17] = checked((byte)(1 * Column10.Items.IndexOf(DGV[9, e.RowIndex].Value)));
 						break;
 					case 10:
 						if (Module1_Read_Write.ReadBeginL == true)
 							return;
 						Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 16] = (byte)(Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 16] & 223);
 						if (Operators.ConditionalCompareObjectNotEqual(DGV[10, e.RowIndex].Value, "", false))
-							Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 16] = checked((byte)(Module1_DataPublic.ReadData[2 * (e.RowIndex + 8) + 5, 16] | (32 * Column11.Items.IndexOf(RuntimeHelpers.GetObjectValue(DGV[10, e.RowIndex].Value)))));
+							Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 16] = checked((byte)(Module1_DataPublic.ReadData[2 * (e.RowIndex + 8) + 5, 16] | (32 * Column11.Items.IndexOf(DGV[10, e.RowIndex].Value))));
 						break;
 						
 					case 11:
 						if (Module1_Read_Write.ReadBeginL == true)
 							return;
 						if (Operators.ConditionalCompareObjectNotEqual(DGV[11, e.RowIndex].Value, "", false))
-							Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 18] = checked((byte)(16 * Column12.Items.IndexOf(RuntimeHelpers.GetObjectValue(DGV[11, e.RowIndex].Value))));
+							Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 18] = checked((byte)(16 * Column12.Items.IndexOf(DGV[11, e.RowIndex].Value)));
 						break;
 						
 					case 12:
@@ -291,7 +287,6 @@ namespace Analog1
 							Ichplus = Conversions.ToString(DGV[12, e.RowIndex].Value);
 							
 							Ichplus = Strings.Replace(Ichplus, ",", "", 1, -1, CompareMethod.Binary).PadLeft(8, '0');
-							int len = Strings.Len(Ichplus);
 							
 							
 							Module1_DataPublic.ReadData[checked(e.RowIndex + 24 + 29), 4] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(Ichplus, 7, 2))));

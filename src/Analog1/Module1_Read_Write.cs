@@ -1,8 +1,5 @@
 using System;
-using System.Runtime.CompilerServices;
-using System.Windows.Forms;
 using Analog1.My;
-using Analog1.My.Resources;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 namespace Analog1
@@ -21,7 +18,7 @@ namespace Analog1
 			string result;
 			if (num < 16)
 			{
-				result = Strings.Replace("0" + Conversions.ToString(Conversion.Hex(num)), " ", "", 1, -1, CompareMethod.Binary);
+				result = Strings.Replace("0" + Conversion.Hex(num), " ", "", 1, -1, CompareMethod.Binary);
 			}
 			else
 			{
@@ -41,8 +38,8 @@ namespace Analog1
 				// Each channel occupies row 2*(i+8)+5, so channel 0 is row 21 and channel 1 is row
 				// 23. Bytes 7 down to 4 are read most significant first to build the receive
 				// frequency string.
-				string rxHex = NUMtoHEX((int)Module1_DataPublic.ReadData[2 * (i + 8) + 5, 7]) + NUMtoHEX((int)Module1_DataPublic.ReadData[2 * (i + 8) + 5, 6]) + NUMtoHEX((int)Module1_DataPublic.ReadData[2 * (i + 8) + 5, 5]) + NUMtoHEX((int)Module1_DataPublic.ReadData[2 * (i + 8) + 5, 4]);
-				string txHex = NUMtoHEX((int)Module1_DataPublic.ReadData[2 * (i + 8) + 5, 11]) + NUMtoHEX((int)Module1_DataPublic.ReadData[2 * (i + 8) + 5, 10]) + NUMtoHEX((int)Module1_DataPublic.ReadData[2 * (i + 8) + 5, 9]) + NUMtoHEX((int)Module1_DataPublic.ReadData[2 * (i + 8) + 5, 8]);
+				string rxHex = NUMtoHEX(Module1_DataPublic.ReadData[2 * (i + 8) + 5, 7]) + NUMtoHEX(Module1_DataPublic.ReadData[2 * (i + 8) + 5, 6]) + NUMtoHEX(Module1_DataPublic.ReadData[2 * (i + 8) + 5, 5]) + NUMtoHEX(Module1_DataPublic.ReadData[2 * (i + 8) + 5, 4]);
+				string txHex = NUMtoHEX(Module1_DataPublic.ReadData[2 * (i + 8) + 5, 11]) + NUMtoHEX(Module1_DataPublic.ReadData[2 * (i + 8) + 5, 10]) + NUMtoHEX(Module1_DataPublic.ReadData[2 * (i + 8) + 5, 9]) + NUMtoHEX(Module1_DataPublic.ReadData[2 * (i + 8) + 5, 8]);
 				// All-FF bytes mark an unused channel. Its cell is left null, and the check on
 				// column 1 below then skips every other field for that row.
 				if (Operators.CompareString(rxHex, "FFFFFFFF", false) == 0)
@@ -82,8 +79,8 @@ namespace Analog1
 				}
 				if (Operators.ConditionalCompareObjectNotEqual(MyProject.Forms.Form1.DGV[1, i].Value, null, false))
 				{
-					string rxTone = NUMtoHEX((int)Module1_DataPublic.ReadData[2 * (i + 8) + 5, 13]) + NUMtoHEX((int)Module1_DataPublic.ReadData[2 * (i + 8) + 5, 12]);
-					string txTone = NUMtoHEX((int)Module1_DataPublic.ReadData[2 * (i + 8) + 5, 15]) + NUMtoHEX((int)Module1_DataPublic.ReadData[2 * (i + 8) + 5, 14]);
+					string rxTone = NUMtoHEX(Module1_DataPublic.ReadData[2 * (i + 8) + 5, 13]) + NUMtoHEX(Module1_DataPublic.ReadData[2 * (i + 8) + 5, 12]);
+					string txTone = NUMtoHEX(Module1_DataPublic.ReadData[2 * (i + 8) + 5, 15]) + NUMtoHEX(Module1_DataPublic.ReadData[2 * (i + 8) + 5, 14]);
 					if (Operators.CompareString(rxTone, "FFFF", false) == 0)
 					{
 						MyProject.Forms.Form1.DGV[2, i].Value = "OFF";
@@ -138,18 +135,18 @@ namespace Analog1
 					}
 					// Each single-bit flag gives item index 0 or 1. A set bit 4 (value 16), for
 					// example, selects item 1.
-					MyProject.Forms.Form1.DGV[5, i].Value = RuntimeHelpers.GetObjectValue(MyProject.Forms.Form1.Column6.Items[(int)((Module1_DataPublic.ReadData[2 * (i + 8) + 5, 16] & 16) / 16)]);
-					MyProject.Forms.Form1.DGV[6, i].Value = RuntimeHelpers.GetObjectValue(MyProject.Forms.Form1.Column7.Items[(int)((Module1_DataPublic.ReadData[2 * (i + 8) + 5, 16] & 1) / 1)]);
-					MyProject.Forms.Form1.DGV[7, i].Value = RuntimeHelpers.GetObjectValue(MyProject.Forms.Form1.Column8.Items[(int)((Module1_DataPublic.ReadData[2 * (i + 8) + 5, 16] & 4) / 4)]);
+					MyProject.Forms.Form1.DGV[5, i].Value = MyProject.Forms.Form1.Column6.Items[(Module1_DataPublic.ReadData[2 * (i + 8) + 5, 16] & 16) / 16];
+					MyProject.Forms.Form1.DGV[6, i].Value = MyProject.Forms.Form1.Column7.Items[(Module1_DataPublic.ReadData[2 * (i + 8) + 5, 16] & 1) / 1];
+					MyProject.Forms.Form1.DGV[7, i].Value = MyProject.Forms.Form1.Column8.Items[(Module1_DataPublic.ReadData[2 * (i + 8) + 5, 16] & 4) / 4];
 					// Dividing by 64 keeps the top two bits, so the index runs from 0 to 3.
-					MyProject.Forms.Form1.DGV[8, i].Value = RuntimeHelpers.GetObjectValue(MyProject.Forms.Form1.Column9.Items[(int)(Module1_DataPublic.ReadData[2 * (i + 8) + 5, 16] / 64)]);
-					MyProject.Forms.Form1.DGV[9, i].Value = RuntimeHelpers.GetObjectValue(MyProject.Forms.Form1.Column10.Items[(int)Module1_DataPublic.ReadData[2 * (i + 8) + 5, 17]]);
-					MyProject.Forms.Form1.DGV[10, i].Value = RuntimeHelpers.GetObjectValue(MyProject.Forms.Form1.Column11.Items[(int)((Module1_DataPublic.ReadData[2 * (i + 8) + 5, 16] & 32) / 32)]);
+					MyProject.Forms.Form1.DGV[8, i].Value = MyProject.Forms.Form1.Column9.Items[Module1_DataPublic.ReadData[2 * (i + 8) + 5, 16] / 64];
+					MyProject.Forms.Form1.DGV[9, i].Value = MyProject.Forms.Form1.Column10.Items[Module1_DataPublic.ReadData[2 * (i + 8) + 5, 17]];
+					MyProject.Forms.Form1.DGV[10, i].Value = MyProject.Forms.Form1.Column11.Items[(Module1_DataPublic.ReadData[2 * (i + 8) + 5, 16] & 32) / 32];
 					// Dividing by 16 keeps the high nibble, so the index runs from 0 to 15.
-					MyProject.Forms.Form1.DGV[11, i].Value = RuntimeHelpers.GetObjectValue(MyProject.Forms.Form1.Column12.Items[(int)(Module1_DataPublic.ReadData[2 * (i + 8) + 5, 18] / 16)]);
+					MyProject.Forms.Form1.DGV[11, i].Value = MyProject.Forms.Form1.Column12.Items[Module1_DataPublic.ReadData[2 * (i + 8) + 5, 18] / 16];
 					// This field sits in a separate area, one row per channel from row 53. Its
 					// four bytes are again read from 7 down to 4.
-					MyProject.Forms.Form1.DGV[12, i].Value = NUMtoHEX((int)Module1_DataPublic.ReadData[i + 24 + 29, 7]) + NUMtoHEX((int)Module1_DataPublic.ReadData[i + 24 + 29, 6]) + NUMtoHEX((int)Module1_DataPublic.ReadData[i + 24 + 29, 5]) + NUMtoHEX((int)Module1_DataPublic.ReadData[i + 24 + 29, 4]);
+					MyProject.Forms.Form1.DGV[12, i].Value = NUMtoHEX(Module1_DataPublic.ReadData[i + 24 + 29, 7]) + NUMtoHEX(Module1_DataPublic.ReadData[i + 24 + 29, 6]) + NUMtoHEX(Module1_DataPublic.ReadData[i + 24 + 29, 5]) + NUMtoHEX(Module1_DataPublic.ReadData[i + 24 + 29, 4]);
 				}
 			}
 			Module1_Read_Write.ReadBeginL = false;
@@ -161,7 +158,7 @@ namespace Analog1
 			// combo box falls back to its first item.
 			try
 			{
-				form.ComboBox8.SelectedIndex = (int)Module1_DataPublic.ReadData[7, 7];
+				form.ComboBox8.SelectedIndex = Module1_DataPublic.ReadData[7, 7];
 			}
 			catch (Exception ex)
 			{
@@ -171,7 +168,7 @@ namespace Analog1
 			}
 			try
 			{
-				form.ComboBox7.SelectedIndex = (int)Module1_DataPublic.ReadData[7, 13];
+				form.ComboBox7.SelectedIndex = Module1_DataPublic.ReadData[7, 13];
 			}
 			catch (Exception ex)
 			{
@@ -181,7 +178,7 @@ namespace Analog1
 			}
 			try
 			{
-				form.ComboBox2.SelectedIndex = (int)Module1_DataPublic.ReadData[7, 4];
+				form.ComboBox2.SelectedIndex = Module1_DataPublic.ReadData[7, 4];
 			}
 			catch (Exception ex)
 			{
@@ -191,7 +188,7 @@ namespace Analog1
 			}
 			try
 			{
-				form.ComboBox3.SelectedIndex = (int)Module1_DataPublic.ReadData[7, 5];
+				form.ComboBox3.SelectedIndex = Module1_DataPublic.ReadData[7, 5];
 			}
 			catch (Exception ex)
 			{
@@ -201,7 +198,7 @@ namespace Analog1
 			}
 			try
 			{
-				form.ComboBox4.SelectedIndex = (int)Module1_DataPublic.ReadData[7, 11];
+				form.ComboBox4.SelectedIndex = Module1_DataPublic.ReadData[7, 11];
 			}
 			catch (Exception ex)
 			{
@@ -211,7 +208,7 @@ namespace Analog1
 			}
 			try
 			{
-				form.ComboBox5.SelectedIndex = (int)Module1_DataPublic.ReadData[7, 12];
+				form.ComboBox5.SelectedIndex = Module1_DataPublic.ReadData[7, 12];
 			}
 			catch (Exception ex)
 			{
@@ -221,7 +218,7 @@ namespace Analog1
 			}
 			try
 			{
-				form.ComboBox10.SelectedIndex = (int)Module1_DataPublic.ReadData[7, 15];
+				form.ComboBox10.SelectedIndex = Module1_DataPublic.ReadData[7, 15];
 			}
 			catch (Exception ex)
 			{
@@ -231,7 +228,7 @@ namespace Analog1
 			}
 			try
 			{
-				form.ComboBox9.SelectedIndex = (int)Module1_DataPublic.ReadData[7, 17];
+				form.ComboBox9.SelectedIndex = Module1_DataPublic.ReadData[7, 17];
 			}
 			catch (Exception ex)
 			{
@@ -241,7 +238,7 @@ namespace Analog1
 			}
 			try
 			{
-				form.ComboBox12.SelectedIndex = (int)Module1_DataPublic.ReadData[7, 16];
+				form.ComboBox12.SelectedIndex = Module1_DataPublic.ReadData[7, 16];
 			}
 			catch (Exception ex)
 			{
@@ -251,7 +248,7 @@ namespace Analog1
 			}
 			try
 			{
-				form.ComboBox11.SelectedIndex = (int)Module1_DataPublic.ReadData[7, 18];
+				form.ComboBox11.SelectedIndex = Module1_DataPublic.ReadData[7, 18];
 			}
 			catch (Exception ex)
 			{
@@ -261,7 +258,7 @@ namespace Analog1
 			}
 			try
 			{
-				form.ComboBox15.SelectedIndex = (int)Module1_DataPublic.ReadData[7, 6];
+				form.ComboBox15.SelectedIndex = Module1_DataPublic.ReadData[7, 6];
 			}
 			catch (Exception ex)
 			{

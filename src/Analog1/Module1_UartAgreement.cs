@@ -47,7 +47,6 @@ namespace Analog1
 			sp.Parity = Parity.None;
 			sp.DataBits = 8;
 			sp.StopBits = StopBits.One;
-			sp = null;
 		}
 
 		/// <summary>
@@ -105,7 +104,6 @@ namespace Analog1
 							catch (Exception ex)
 							{
 								ProjectData.SetProjectError(ex);
-								Exception ex1 = ex;
 								rb.Enabled = false;
 								ProjectData.ClearProjectError();
 							}
@@ -281,10 +279,8 @@ namespace Analog1
 				}
 				else
 				{
-					Module1_DataPublic.RRW = null;
-					Module1_DataPublic.RRW = new byte[checked(My.MyProject.Forms.Form1.SerialPort1.BytesToRead - 1 + 1)];
+					Module1_DataPublic.RRW = new byte[checked(My.MyProject.Forms.Form1.SerialPort1.BytesToRead)];
 					My.MyProject.Forms.Form1.SerialPort1.Read(Module1_DataPublic.RRW, 0, My.MyProject.Forms.Form1.SerialPort1.BytesToRead);
-					i = Information.UBound(Module1_DataPublic.RRW, 1);
 					if (Module1_DataPublic.RRW[0] == 6)
 						return true;
 					else
@@ -337,8 +333,7 @@ namespace Analog1
             {
                 checked
                 {
-                    Module1_DataPublic.RRW = null;
-                    Module1_DataPublic.RRW = new byte[My.MyProject.Forms.Form1.SerialPort1.BytesToRead - 1 + 1];
+                    Module1_DataPublic.RRW = new byte[My.MyProject.Forms.Form1.SerialPort1.BytesToRead];
                     My.MyProject.Forms.Form1.SerialPort1.Read(Module1_DataPublic.RRW, 0, My.MyProject.Forms.Form1.SerialPort1.BytesToRead);
                     My.MyProject.Forms.Form1.SerialPort1.DiscardOutBuffer();
                     My.MyProject.Forms.Form1.SerialPort1.DiscardInBuffer();
@@ -355,10 +350,8 @@ namespace Analog1
                         funcRes = false;
                     else
                     {
-                        Module1_DataPublic.RRW = null;
-                        Module1_DataPublic.RRW = new byte[My.MyProject.Forms.Form1.SerialPort1.BytesToRead - 1 + 1];
+                        Module1_DataPublic.RRW = new byte[My.MyProject.Forms.Form1.SerialPort1.BytesToRead];
                         My.MyProject.Forms.Form1.SerialPort1.Read(Module1_DataPublic.RRW, 0, My.MyProject.Forms.Form1.SerialPort1.BytesToRead);
-                        i = Information.UBound(Module1_DataPublic.RRW, 1);
                         // Only a reply of 90 sets PassWordFlag; Read_Comport checks that flag, not
                         // this return value.
                         if (Module1_DataPublic.RRW[0] == 90)
@@ -390,8 +383,7 @@ namespace Analog1
                             funcRes = false;
                         else
                         {
-                            Module1_DataPublic.RRW = null;
-                            Module1_DataPublic.RRW = new byte[My.MyProject.Forms.Form1.SerialPort1.BytesToRead - 1 + 1];
+                            Module1_DataPublic.RRW = new byte[My.MyProject.Forms.Form1.SerialPort1.BytesToRead];
                             My.MyProject.Forms.Form1.SerialPort1.Read(Module1_DataPublic.RRW, 0, My.MyProject.Forms.Form1.SerialPort1.BytesToRead);
                         }
                     }
@@ -406,13 +398,11 @@ namespace Analog1
 		/// </summary>
 		public static void Read_Comport(bool RorW)
 		{
-			bool @bool;
 			bool flag;
 			int i;
 			int j;
 			IEnumerator enumerator;
 			RadioButton rb;
-			@bool = true;
 			flag = false;
 			Get_PortName();
 			checked
@@ -465,7 +455,7 @@ namespace Analog1
 						}
 						else
 						{
-							if (RorW == @bool)
+							if (RorW)
 							{
 								if (ReadFQData(5, 83))
 								{
@@ -628,7 +618,7 @@ namespace Analog1
 					}
 					// Adds 3 per block against a maximum of 126 - A; 40 blocks from A = 5 reach
 					// 120.
-					My.MyProject.Forms.Form2.ProgressBar1.Value = (short)(My.MyProject.Forms.Form2.ProgressBar1.Value + 3);
+					My.MyProject.Forms.Form2.ProgressBar1.Value = My.MyProject.Forms.Form2.ProgressBar1.Value + 3;
 				}
 				ComBuffer0 = new byte[1];
 				// A final single byte of 98 ends the session; any reply is read without waiting.
@@ -711,7 +701,7 @@ namespace Analog1
 					for (TmpN2 = 4; TmpN2 <= 11; TmpN2++)
 						TmpN1 += Module1_DataPublic.ReadData[z, TmpN2];
 					Module1_DataPublic.ReadData[z, 12] = (byte)Math.Round(Conversion.Val("&H" + Strings.Right(Module1_Read_Write.NUMtoHEX(TmpN1), 2)));
-					z = (short)(z + 1);
+					z++;
 					if (z > 86)
 						break;
 				}
@@ -761,14 +751,14 @@ namespace Analog1
 						funcRes = false;
 						return funcRes;
 					}
-					tmpda = new byte[My.MyProject.Forms.Form1.SerialPort1.BytesToRead - 1 + 1];
+					tmpda = new byte[My.MyProject.Forms.Form1.SerialPort1.BytesToRead];
 					My.MyProject.Forms.Form1.SerialPort1.Read(tmpda, 0, My.MyProject.Forms.Form1.SerialPort1.BytesToRead);
 					if (!(tmpda[0] == 6))
 					{
 						funcRes = false;
 						return funcRes;
 					}
-					My.MyProject.Forms.Form2.ProgressBar1.Value = (short)(My.MyProject.Forms.Form2.ProgressBar1.Value + 3);
+					My.MyProject.Forms.Form2.ProgressBar1.Value = My.MyProject.Forms.Form2.ProgressBar1.Value + 3;
 				}
 				ComBuffer = new byte[1];
 				ComBuffer[0] = 98;

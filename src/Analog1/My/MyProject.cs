@@ -46,7 +46,3 @@ namespace Analog1.My
 		}
 	}
 }
-
-namespace Analog1.My.Resources
-{
-}
