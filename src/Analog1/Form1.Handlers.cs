@@ -311,9 +311,9 @@ namespace Analog1
             }
             else if (Module1_Setting.CB1Flag)
             {
-                int flcg2 = Module1_PrintSet.MsgboxCH(Module1_Setting.LangStr[1221], 49);
+                MsgBoxResult flcg2 = Module1_PrintSet.MsgboxCH(Module1_Setting.LangStr[1221], MsgBoxStyle.Exclamation | MsgBoxStyle.OkCancel);
                 Module1_Setting.CB1Flag = false;
-                if (flcg2 == 2) //点击取消
+                if (flcg2 == MsgBoxResult.Cancel) //点击取消
                     ComboBox1.Text = Conversions.ToString(ComboBox1.Items[CB1index]); //恢复原有频段
                 else //点击确定
                 {
@@ -379,14 +379,14 @@ namespace Analog1
 
         private void NewToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            switch (Module1_PrintSet.MsgboxCH(Module1_Setting.LangStr[1218], 51)) //是否保存文件？
+            switch (Module1_PrintSet.MsgboxCH(Module1_Setting.LangStr[1218], MsgBoxStyle.Exclamation | MsgBoxStyle.YesNoCancel)) //是否保存文件？
             {
-                case 6:
+                case MsgBoxResult.Yes:
                     //点击是
                     break;
-                case 7:
-                    int flcg1 = Module1_PrintSet.MsgboxCH(Module1_Setting.LangStr[1217], 49); //新建是否会清除设备中数据？
-                    if (flcg1 == 1) //点击确定
+                case MsgBoxResult.No:
+                    MsgBoxResult flcg1 = Module1_PrintSet.MsgboxCH(Module1_Setting.LangStr[1217], MsgBoxStyle.Exclamation | MsgBoxStyle.OkCancel); //新建是否会清除设备中数据？
+                    if (flcg1 == MsgBoxResult.Ok) //点击确定
                     {
                         //恢复设定出厂状态，但不对读入的数据操作
                         Module1_Setting.NewLoad();
@@ -397,7 +397,7 @@ namespace Analog1
 
                     }
                     break;
-                case 2:
+                case MsgBoxResult.Cancel:
                     //点击取消
                     break;
             }
