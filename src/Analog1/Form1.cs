@@ -38,12 +38,12 @@ namespace Analog1
 						
 						
 						
-						string Rst = Strings.Replace(Conversion.Str(Operators.MultiplyObject(DGV[1, e.RowIndex].Value, 100000)), " ", "", 1, -1, CompareMethod.Binary);
+						string rxDigits = Strings.Replace(Conversion.Str(Operators.MultiplyObject(DGV[1, e.RowIndex].Value, 100000)), " ", "", 1, -1, CompareMethod.Binary);
 						
-						Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 4] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(Rst, 7, 2))));
-						Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 5] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(Rst, 5, 2))));
-						Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 6] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(Rst, 3, 2))));
-						Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 7] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(Rst, 1, 2))));
+						Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 4] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(rxDigits, 7, 2))));
+						Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 5] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(rxDigits, 5, 2))));
+						Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 6] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(rxDigits, 3, 2))));
+						Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 7] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(rxDigits, 1, 2))));
 						
 						checked {
 							int loopTo = DGV.Columns.Count - 1;
@@ -133,18 +133,18 @@ namespace Analog1
 							Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 13] = 255;
 						} else {
 							
-							string TxCTCSS;
+							string RxCTCSS;
 							
 							
 							
-							TxCTCSS = Module1_Read_Write.NUMtoHEX(checked((int)Math.Round(Conversion.Val(Strings.Replace(Conversion.Str(Operators.MultiplyObject(DGV[2, e.RowIndex].Value, 10)), " ", "", 1, -1, CompareMethod.Binary)))));
+							RxCTCSS = Module1_Read_Write.NUMtoHEX(checked((int)Math.Round(Conversion.Val(Strings.Replace(Conversion.Str(Operators.MultiplyObject(DGV[2, e.RowIndex].Value, 10)), " ", "", 1, -1, CompareMethod.Binary)))));
 							
-							TxCTCSS = Strings.Replace(TxCTCSS, ",", "", 1, -1, CompareMethod.Binary);
-							int lenTxCTCSS = Strings.Len(TxCTCSS);
+							RxCTCSS = Strings.Replace(RxCTCSS, ",", "", 1, -1, CompareMethod.Binary);
+							int lenRxCTCSS = Strings.Len(RxCTCSS);
 							
 							
-							Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 12] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(TxCTCSS, lenTxCTCSS - 1, 2))));
-							Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 13] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(TxCTCSS, 1, lenTxCTCSS - 2))));
+							Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 12] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(RxCTCSS, lenRxCTCSS - 1, 2))));
+							Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 13] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(RxCTCSS, 1, lenRxCTCSS - 2))));
 							
 						}
 						
@@ -155,10 +155,10 @@ namespace Analog1
 						if (Module1_Read_Write.ReadBeginL == true)
 							return;
 						
-						string sstr = Conversions.ToString(DGV[1, e.RowIndex].Value);
-						string shhh = Conversions.ToString(DGV[3, e.RowIndex].Value);
+						string rxText = Conversions.ToString(DGV[1, e.RowIndex].Value);
+						string txText = Conversions.ToString(DGV[3, e.RowIndex].Value);
 						
-						if (Operators.CompareString(sstr, "", false) == 0 & Operators.CompareString(shhh, "", false) == 0)
+						if (Operators.CompareString(rxText, "", false) == 0 & Operators.CompareString(txText, "", false) == 0)
 							return;
 						
 						//min & max limit
@@ -171,13 +171,13 @@ namespace Analog1
 						
 						DGV[3, e.RowIndex].Value = Math.Round(Convert.ToDouble(DGV[3, e.RowIndex].Value), 5);
 						
-						string Rrr = Strings.Replace(Conversion.Str(Operators.MultiplyObject(DGV[3, e.RowIndex].Value, 100000)), " ", "", 1, -1, CompareMethod.Binary);
+						string txDigits = Strings.Replace(Conversion.Str(Operators.MultiplyObject(DGV[3, e.RowIndex].Value, 100000)), " ", "", 1, -1, CompareMethod.Binary);
 						
 						
-						Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 8] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(Rrr, 7, 2))));
-						Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 9] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(Rrr, 5, 2))));
-						Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 10] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(Rrr, 3, 2))));
-						Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 11] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(Rrr, 1, 2))));
+						Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 8] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(txDigits, 7, 2))));
+						Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 9] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(txDigits, 5, 2))));
+						Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 10] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(txDigits, 3, 2))));
+						Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 11] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(txDigits, 1, 2))));
 						
 						break;
 					case 4:
@@ -214,18 +214,18 @@ namespace Analog1
 							Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 15] = 255;
 						} else {
 							
-							string RxCTCSS;
+							string TxCTCSS;
 							
 							
 							
-							RxCTCSS = Module1_Read_Write.NUMtoHEX(checked((int)Math.Round(Conversion.Val(Strings.Replace(Conversion.Str(Operators.MultiplyObject(DGV[4, e.RowIndex].Value, 10)), " ", "", 1, -1, CompareMethod.Binary)))));
+							TxCTCSS = Module1_Read_Write.NUMtoHEX(checked((int)Math.Round(Conversion.Val(Strings.Replace(Conversion.Str(Operators.MultiplyObject(DGV[4, e.RowIndex].Value, 10)), " ", "", 1, -1, CompareMethod.Binary)))));
 							
-							RxCTCSS = Strings.Replace(RxCTCSS, ",", "", 1, -1, CompareMethod.Binary);
-							int lenRxCTCSS = Strings.Len(RxCTCSS);
+							TxCTCSS = Strings.Replace(TxCTCSS, ",", "", 1, -1, CompareMethod.Binary);
+							int lenTxCTCSS = Strings.Len(TxCTCSS);
 							
 							
-							Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 14] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(RxCTCSS, lenRxCTCSS - 1, 2))));
-							Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 15] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(RxCTCSS, 1, lenRxCTCSS - 2))));
+							Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 14] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(TxCTCSS, lenTxCTCSS - 1, 2))));
+							Module1_DataPublic.ReadData[checked(2 * (e.RowIndex + 8) + 5), 15] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(TxCTCSS, 1, lenTxCTCSS - 2))));
 							
 						}
 						break;
@@ -283,16 +283,16 @@ namespace Analog1
 						if (Module1_Read_Write.ReadBeginL == true)
 							return;
 						if (Operators.ConditionalCompareObjectNotEqual(DGV[12, e.RowIndex].Value, "", false)) {
-							string Ichplus;
-							Ichplus = Conversions.ToString(DGV[12, e.RowIndex].Value);
+							string idCode;
+							idCode = Conversions.ToString(DGV[12, e.RowIndex].Value);
 							
-							Ichplus = Strings.Replace(Ichplus, ",", "", 1, -1, CompareMethod.Binary).PadLeft(8, '0');
+							idCode = Strings.Replace(idCode, ",", "", 1, -1, CompareMethod.Binary).PadLeft(8, '0');
 							
 							
-							Module1_DataPublic.ReadData[checked(e.RowIndex + 24 + 29), 4] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(Ichplus, 7, 2))));
-							Module1_DataPublic.ReadData[checked(e.RowIndex + 24 + 29), 5] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(Ichplus, 5, 2))));
-							Module1_DataPublic.ReadData[checked(e.RowIndex + 24 + 29), 6] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(Ichplus, 3, 2))));
-							Module1_DataPublic.ReadData[checked(e.RowIndex + 24 + 29), 7] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(Ichplus, 1, 2))));
+							Module1_DataPublic.ReadData[checked(e.RowIndex + 24 + 29), 4] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(idCode, 7, 2))));
+							Module1_DataPublic.ReadData[checked(e.RowIndex + 24 + 29), 5] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(idCode, 5, 2))));
+							Module1_DataPublic.ReadData[checked(e.RowIndex + 24 + 29), 6] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(idCode, 3, 2))));
+							Module1_DataPublic.ReadData[checked(e.RowIndex + 24 + 29), 7] = checked((byte)Math.Round(Conversion.Val("&H" + Strings.Mid(idCode, 1, 2))));
 						} else {
 							Module1_DataPublic.ReadData[checked(e.RowIndex + 24 + 29), 4] = 255;
 							Module1_DataPublic.ReadData[checked(e.RowIndex + 24 + 29), 5] = 255;
