@@ -82,20 +82,20 @@ namespace Analog1
                                 }
                                 else
                                 {
-                                    string text = "";
+                                    string digits = "";
                                     for (int index = 2; index <= unchecked(Strings.Len(CTCDCS.Text) - 1); ++index)
                                     {
-                                        string str;
-                                        if (Strings.Asc(str = Strings.Mid(CTCDCS.Text, index, 1)) < 48)
-                                            str = "0"; //防错，不得小于0
-                                        if (Strings.Asc(str) > 55)
-                                            str = "7"; //防错，不得大于7
-                                        text += str;
+                                        string digit;
+                                        if (Strings.Asc(digit = Strings.Mid(CTCDCS.Text, index, 1)) < 48)
+                                            digit = "0"; //防错，不得小于0
+                                        if (Strings.Asc(digit) > 55)
+                                            digit = "7"; //防错，不得大于7
+                                        digits += digit;
                                     }
-                                    int num = unchecked(5 - Strings.Len(CTCDCS.Text));
-                                    for (int index = 1; index <= num; ++index)
-                                        text = "0" + text;
-                                    CTCDCS.Text = "D" + text + CTCDCS.Text.Substring(unchecked(CTCDCS.Text.Length - 1));
+                                    int padding = unchecked(5 - Strings.Len(CTCDCS.Text));
+                                    for (int index = 1; index <= padding; ++index)
+                                        digits = "0" + digits;
+                                    CTCDCS.Text = "D" + digits + CTCDCS.Text.Substring(unchecked(CTCDCS.Text.Length - 1));
                                 }
                             }
                             else
@@ -126,66 +126,64 @@ namespace Analog1
 
         private void PrintDocument1_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
-            int[] m_width;
-            int count1;
+            int[] widths;
+            int totalWidth;
             int[] col = new int[16];
-            float num6;
+            float x;
             System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.Black, 2f);
-            DateTime time1 = DateAndTime.Now;
-            string text1;
-            string text2 = Conversions.ToString(time1.Month);
-            string text3 = Conversions.ToString(time1.Day);
-            if (Strings.Len(text2) < 2)
-                text2 = "0" + text2;
-            if (Strings.Len(text3) < 2)
-                text3 = "0" + text3;
-            text1 = Conversions.ToString(time1.Year) + "-" + text2 + "-" + text3;
-            text1 = Strings.Replace(text1, " ", "", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary);
+            DateTime now = DateAndTime.Now;
+            string date;
+            string month = Conversions.ToString(now.Month);
+            string day = Conversions.ToString(now.Day);
+            if (Strings.Len(month) < 2)
+                month = "0" + month;
+            if (Strings.Len(day) < 2)
+                day = "0" + day;
+            date = Conversions.ToString(now.Year) + "-" + month + "-" + day;
+            date = Strings.Replace(date, " ", "", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary);
             PrintDocument1.DefaultPageSettings = pageset;
-            int num;
+            int paperWidth;
             if (pageset.Landscape)
             {
-                num = pageset.PaperSize.Height;
+                paperWidth = pageset.PaperSize.Height;
             }
             else
             {
-                num = pageset.PaperSize.Width;
+                paperWidth = pageset.PaperSize.Width;
             }
-            float num2 = (float)(num / 827.0);
-            e.Graphics.DrawString(text1, new System.Drawing.Font("黑体", 9 * num2), pen.Brush, 20f * num2, 20f * num2);
-            m_width = new int[DGV.Columns.Count + 1];
-            count1 = 0;
-            int count = 0;
-            m_width[0] = 0;
-            m_width[1] = 30;
-            m_width[2] = 95;
-            m_width[3] = 90;
-            m_width[4] = 95;
-            m_width[5] = 90;
-            m_width[6] = 70;
-            m_width[7] = 70;
-            m_width[8] = 50;
-            m_width[9] = 70;
-            m_width[10] = 70;
-            m_width[11] = 70;
-            m_width[12] = 70;
-            int num3 = DGV.Columns.Count - 1;
-            for (int index1 = 0; index1 <= num3; ++index1)
+            float scale = (float)(paperWidth / 827.0);
+            e.Graphics.DrawString(date, new System.Drawing.Font("黑体", 9 * scale), pen.Brush, 20f * scale, 20f * scale);
+            widths = new int[DGV.Columns.Count + 1];
+            totalWidth = 0;
+            int visibleCount = 0;
+            widths[0] = 0;
+            widths[1] = 30;
+            widths[2] = 95;
+            widths[3] = 90;
+            widths[4] = 95;
+            widths[5] = 90;
+            widths[6] = 70;
+            widths[7] = 70;
+            widths[8] = 50;
+            widths[9] = 70;
+            widths[10] = 70;
+            widths[11] = 70;
+            widths[12] = 70;
+            for (int index1 = 0; index1 < DGV.Columns.Count; ++index1)
             {
                 if (!DGV.Columns[index1].Visible)
                     continue;
-                ++count;
-                count1 += m_width[count];
-                col[count] = index1;
+                ++visibleCount;
+                totalWidth += widths[visibleCount];
+                col[visibleCount] = index1;
             }
-            float num4 = (float)(787.0 / count1);
-            int num1 = unchecked((int)System.Math.Round(count1 * num2 * num4));
+            float widthScale = (float)(787.0 / totalWidth);
+            int tableWidth = unchecked((int)System.Math.Round(totalWidth * scale * widthScale));
             checked
             {
-                e.Graphics.DrawLine(System.Drawing.Pens.Black, 20f * num2, num2 * (20 + this.Font.Height), num1 + 20f * num2, num2 * (20 + this.Font.Height));
+                e.Graphics.DrawLine(System.Drawing.Pens.Black, 20f * scale, scale * (20 + this.Font.Height), tableWidth + 20f * scale, scale * (20 + this.Font.Height));
                 int rowCount = 0;
-                int num8 = DGV.Rows.Count - 1;
-                for (int index2 = 0; index2 <= num8; ++index2)
+                for (int index2 = 0; index2 < DGV.Rows.Count; ++index2)
                 {
                     try
                     {
@@ -198,43 +196,38 @@ namespace Analog1
                         ProjectData.ClearProjectError();
                     }
                 }
-                int num9 = rowCount + 1;
-                for (int index2 = 1; index2 <= num9; ++index2)
-                    e.Graphics.DrawLine(System.Drawing.Pens.Black, 20f * num2, num2 * (21 * index2 + 20 + this.Font.Height), num1 + 20f * num2, num2 * (21 * index2 + 20 + this.Font.Height));
-                num6 = 0.0f;
-                int num10 = count;
-                for (int index2 = 0; index2 <= num10; ++index2)
+                for (int index2 = 1; index2 <= rowCount + 1; ++index2)
+                    e.Graphics.DrawLine(System.Drawing.Pens.Black, 20f * scale, scale * (21 * index2 + 20 + this.Font.Height), tableWidth + 20f * scale, scale * (21 * index2 + 20 + this.Font.Height));
+                x = 0.0f;
+                for (int index2 = 0; index2 <= visibleCount; ++index2)
                 {
-                    num6 += m_width[index2] * num4;
-                    e.Graphics.DrawLine(System.Drawing.Pens.Black, (20f + num6) * num2, num2 * (20 + this.Font.Height), (20f + num6) * num2, num2 * (20 + this.Font.Height + 21 * (rowCount + 1)));
+                    x += widths[index2] * widthScale;
+                    e.Graphics.DrawLine(System.Drawing.Pens.Black, (20f + x) * scale, scale * (20 + this.Font.Height), (20f + x) * scale, scale * (20 + this.Font.Height + 21 * (rowCount + 1)));
                 }
-                num6 = 0.0f;
-                int num11 = count - 1;
-                for (int index2 = 0; index2 <= num11; ++index2)
+                x = 0.0f;
+                for (int index2 = 0; index2 < visibleCount; ++index2)
                 {
-                    num6 += m_width[index2] * num4;
-                    e.Graphics.DrawString(DGV.Columns[col[index2 + 1]].HeaderText, new System.Drawing.Font("宋体", 9 * num2), pen.Brush, (20f + num6) * num2, 41f * num2);
+                    x += widths[index2] * widthScale;
+                    e.Graphics.DrawString(DGV.Columns[col[index2 + 1]].HeaderText, new System.Drawing.Font("宋体", 9 * scale), pen.Brush, (20f + x) * scale, 41f * scale);
                 }
-                int num13 = DGV.Rows.Count - 1;
-                for (int index2 = 0; index2 <= num13; ++index2)
+                for (int index2 = 0; index2 < DGV.Rows.Count; ++index2)
                 {
-                    num6 = 0.0f;
+                    x = 0.0f;
                     try
                     {
                         if (Operators.CompareString(Strings.Trim(Conversion.Str(DGV[1, index2].Value)), "", false) != 0)
                         {
-                            int num14 = count - 1;
-                            for (int col1 = 0; col1 <= num14; ++col1)
+                            for (int col1 = 0; col1 < visibleCount; ++col1)
                             {
-                                num6 += m_width[col1] * num4;
+                                x += widths[col1] * widthScale;
                                 switch (col1)
                                 {
                                     case 1:
                                     case 3:
-                                        e.Graphics.DrawString(Strings.Format(Conversion.Val(DGV[col[col1 + 1], index2].Value), "0.000000"), new System.Drawing.Font("宋体", 9 * num2), pen.Brush, (20f + num6) * num2, (20 + 21 * (index2 + 2)) * num2);
+                                        e.Graphics.DrawString(Strings.Format(Conversion.Val(DGV[col[col1 + 1], index2].Value), "0.000000"), new System.Drawing.Font("宋体", 9 * scale), pen.Brush, (20f + x) * scale, (20 + 21 * (index2 + 2)) * scale);
                                         break;
                                     default:
-                                        e.Graphics.DrawString(Conversions.ToString(DGV[col[col1 + 1], index2].Value), new System.Drawing.Font("宋体", 9 * num2), pen.Brush, (20f + num6) * num2, (20 + 21 * (index2 + 2)) * num2);
+                                        e.Graphics.DrawString(Conversions.ToString(DGV[col[col1 + 1], index2].Value), new System.Drawing.Font("宋体", 9 * scale), pen.Brush, (20f + x) * scale, (20 + 21 * (index2 + 2)) * scale);
                                         break;
                                 }
                             }
@@ -552,17 +545,16 @@ namespace Analog1
             {
                 if (Conversion.Val(DGV[e.ColumnIndex, e.RowIndex].Value) < Module1_Setting.RXFQMin)
                 {
-                    int num2 = DGV.Columns.Count - 1;
-                    for (int index1 = 2; index1 <= num2; ++index1)
+                    for (int column = 2; column < DGV.Columns.Count; ++column)
                     {
-                        DGV[index1, e.RowIndex].Value = "";
-                        DGV[index1, e.RowIndex].ReadOnly = true;
-                        DGV.Rows[e.RowIndex].Cells[index1].Style.BackColor = System.Drawing.Color.Gray;
+                        DGV[column, e.RowIndex].Value = "";
+                        DGV[column, e.RowIndex].ReadOnly = true;
+                        DGV.Rows[e.RowIndex].Cells[column].Style.BackColor = System.Drawing.Color.Gray;
                     }
-                    for (int index1 = 4; index1 <= 22; ++index1)
+                    for (int column = 4; column <= 22; ++column)
                     {
-                        Module1_DataPublic.ReadData[2 * (e.RowIndex + 8) + 5, index1] = byte.MaxValue;
-                        Module1_DataPublic.ReadData[2 * (e.RowIndex + 8) + 6, index1] = byte.MaxValue;
+                        Module1_DataPublic.ReadData[2 * (e.RowIndex + 8) + 5, column] = byte.MaxValue;
+                        Module1_DataPublic.ReadData[2 * (e.RowIndex + 8) + 6, column] = byte.MaxValue;
                     }
                 }
             }

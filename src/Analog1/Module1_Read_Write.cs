@@ -278,19 +278,18 @@ namespace Analog1
 			// set to 255 and MIMACLEAR is raised.
 			if (Operators.CompareString(MyProject.Forms.Form1.TextBox1.Text, MyProject.Forms.Form1.TextBox2.Text, false) == 0)
 			{
-				int num = 1;
+				int i = 1;
 				do
 				{
-					Module1_DataPublic.ReadData[5, 3 + num] = 255;
-					num = checked(num + 1);
+					Module1_DataPublic.ReadData[5, 3 + i] = 255;
+					i = checked(i + 1);
 				}
-				while (num <= 8);
+				while (i <= 8);
 				Module1_Read_Write.MIMACLEAR = true;
 				return;
 			}
 			Module1_Read_Write.MIMACLEAR = false;
-			int num2 = Strings.Len(MyProject.Forms.Form1.TextBox2.Text);
-			for (int i = 1; i <= num2; i = checked(i + 1))
+			for (int i = 1; i <= Strings.Len(MyProject.Forms.Form1.TextBox2.Text); i = checked(i + 1))
 			{
 				checked
 				{
@@ -300,8 +299,7 @@ namespace Analog1
 				}
 			}
 			// Positions after the last character, up to the eighth, are padded with 255.
-			int num3 = checked(Strings.Len(MyProject.Forms.Form1.TextBox2.Text) + 1);
-			for (int i = num3; i <= 8; i++)
+			for (int i = checked(Strings.Len(MyProject.Forms.Form1.TextBox2.Text) + 1); i <= 8; i++)
 			{
 				Module1_DataPublic.ReadData[5, 3 + i] = 255;
 			}
@@ -312,12 +310,12 @@ namespace Analog1
 		/// </summary>
 		public static object TenToEight(int A)
 		{
-			short num = checked((short)A);
-			short num2 = checked((short)(num / 64L));
-			num = checked((short)Math.Round((double)num % 64.0));
-			short num3 = checked((short)(num / 8));
-			short num4 = checked((short)(num % 8));
-			return Strings.Replace(Conversion.Str(num2) + Conversion.Str(num3) + Conversion.Str(num4), " ", "", 1, -1, CompareMethod.Binary);
+			short value = checked((short)A);
+			short high = checked((short)(value / 64L));
+			value = checked((short)Math.Round((double)value % 64.0));
+			short middle = checked((short)(value / 8));
+			short low = checked((short)(value % 8));
+			return Strings.Replace(Conversion.Str(high) + Conversion.Str(middle) + Conversion.Str(low), " ", "", 1, -1, CompareMethod.Binary);
 		}
 		/// <summary>
 		/// Builds the octal digits from least significant first, then returns characters 2 through
@@ -325,22 +323,22 @@ namespace Analog1
 		/// </summary>
 		public static object TenToEight1(int B)
 		{
-			string text = "";
-			int num = B;
-			if (num < 7)
+			string digits = "";
+			int rest = B;
+			if (rest < 7)
 			{
-				text = Conversions.ToString(num);
+				digits = Conversions.ToString(rest);
 			}
-			if (num > 7)
+			if (rest > 7)
 			{
 				do
 				{
-					text = Conversions.ToString(Operators.ConcatenateObject(num % 8, text));
-					num /= 8;
+					digits = Conversions.ToString(Operators.ConcatenateObject(rest % 8, digits));
+					rest /= 8;
 				}
-				while (num != 0);
+				while (rest != 0);
 			}
-			return Strings.Mid(text, 2, 3);
+			return Strings.Mid(digits, 2, 3);
 		}
 		/// <summary>
 		/// Sums each digit times the matching power of 8, so "144" gives 64 + 32 + 4 = 100. The
@@ -348,13 +346,13 @@ namespace Analog1
 		/// </summary>
 		public static object EightToTen1(string A)
 		{
-			short num = 0;
+			short value = 0;
 			int length = Strings.Len(A);
 			for (int i = 1; i <= length; i = checked(i + 1))
 			{
-				num = checked((short)Math.Round((double)num + Conversion.Val(Strings.Mid(A, i, 1)) * Math.Pow(8.0, (double)(Strings.Len(A) - i))));
+				value = checked((short)Math.Round((double)value + Conversion.Val(Strings.Mid(A, i, 1)) * Math.Pow(8.0, (double)(Strings.Len(A) - i))));
 			}
-			return num;
+			return value;
 		}
 	}
 }

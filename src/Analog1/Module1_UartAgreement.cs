@@ -398,12 +398,12 @@ namespace Analog1
 		/// </summary>
 		public static void Read_Comport(bool RorW)
 		{
-			bool flag;
+			bool portFound;
 			int i;
 			int j;
 			IEnumerator enumerator;
 			RadioButton rb;
-			flag = false;
+			portFound = false;
 			Get_PortName();
 			checked
 			{
@@ -425,7 +425,7 @@ namespace Analog1
 						My.MyProject.Forms.Form1.SerialPort1.Open();
 						if (!Connect())
 							continue;
-						flag = true;
+						portFound = true;
 						My.MyProject.Forms.Form1.COMStatus.Text = rb.Text;
 						rb.Checked = true;
 						SendStart();
@@ -506,7 +506,7 @@ namespace Analog1
 				}
 			}
 			// The "not found" message only appears when no port passed Connect.
-			if (flag == false)
+			if (portFound == false)
 			{
 				Module1_DataPublic.Form7MsgBox(0, Module1_Setting.LangStr[1417]);
 				My.MyProject.Forms.Form2.Button1.Enabled = true;
