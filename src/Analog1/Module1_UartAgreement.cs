@@ -155,25 +155,25 @@ namespace Analog1
 			string s7;
 			int i;
 			string s;
-			string[] s14 = new string[8];
+			string[] chars = new string[8];
 			string PTCD = "PTCD2188";
 			i = 0;
 			do
 			{
-				s14[i] = Strings.Mid(PTCD, i + 1, 1);
+				chars[i] = Strings.Mid(PTCD, i + 1, 1);
 				i = checked(i + 1);
 			}
 			while (i <= 7);
 			// Each character becomes its two-digit hex code so that StrData can parse the row as
 			// space-separated hex bytes.
-			s0 = Conversion.Hex(Strings.Asc(s14[0]));
-			s1 = Conversion.Hex(Strings.Asc(s14[1]));
-			s2 = Conversion.Hex(Strings.Asc(s14[2]));
-			s3 = Conversion.Hex(Strings.Asc(s14[3]));
-			s4 = Conversion.Hex(Strings.Asc(s14[4]));
-			s5 = Conversion.Hex(Strings.Asc(s14[5]));
-			s6 = Conversion.Hex(Strings.Asc(s14[6]));
-			s7 = Conversion.Hex(Strings.Asc(s14[7]));
+			s0 = Conversion.Hex(Strings.Asc(chars[0]));
+			s1 = Conversion.Hex(Strings.Asc(chars[1]));
+			s2 = Conversion.Hex(Strings.Asc(chars[2]));
+			s3 = Conversion.Hex(Strings.Asc(chars[3]));
+			s4 = Conversion.Hex(Strings.Asc(chars[4]));
+			s5 = Conversion.Hex(Strings.Asc(chars[5]));
+			s6 = Conversion.Hex(Strings.Asc(chars[6]));
+			s7 = Conversion.Hex(Strings.Asc(chars[7]));
 			s = Strings.Trim(s0 + Strings.Space(1) + s1 + Strings.Space(1) + s2 + Strings.Space(1) + s3 + Strings.Space(1) + s4 + Strings.Space(1) + s5 + Strings.Space(1) + s6 + Strings.Space(1) + s7);
 			StrData(1, s);
 			StrData(2, "02");
@@ -519,10 +519,10 @@ namespace Analog1
 		/// </summary>
 		public static string HEXss(byte n)
 		{
-			string HEXss = Conversion.Hex(n);
+			string result = Conversion.Hex(n);
 			if (n < 16)
-				HEXss = "0" + HEXss;
-			return HEXss;
+				result = "0" + result;
+			return result;
 		}
 
 		/// <summary>
