@@ -119,8 +119,7 @@ namespace Analog1
             PageSetupDialog1.Document = PrintDocument1;
             PageSetupDialog1.AllowMargins = true;
             PageSetupDialog1.PageSettings = PrintDocument1.DefaultPageSettings;
-            System.Windows.Forms.DialogResult pageresult = PageSetupDialog1.ShowDialog();
-            if (pageresult == System.Windows.Forms.DialogResult.OK)
+            if (PageSetupDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 pageset = PageSetupDialog1.PageSettings;
         }
 
@@ -258,8 +257,7 @@ namespace Analog1
             PrintDialog1.PrinterSettings.Copies = 1;
             PrintDialog1.PrinterSettings.FromPage = 1;
             PrintDialog1.PrinterSettings.ToPage = 1;
-            System.Windows.Forms.DialogResult PCount = PrintDialog1.ShowDialog();
-            if (PCount == System.Windows.Forms.DialogResult.OK)
+            if (PrintDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 PrintDocument1.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(PrintDocument1_PrintPage);
                 PrintDocument1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(PrintDocument1_PrintPage); //启动打印通道
